@@ -193,8 +193,14 @@ namespace GallaLor2
             trayIco.ShowBalloonTip(5000, "GallaLor Alert", Msg, ToolTipIcon.Info);
         }
 
+        bool loaded = false;
+
         private void Form1_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again when setting ShowInTaskbar below recreates the handle.
+            if (loaded)
+                return;
+            loaded = true;
             this.Text = "GallaLor " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             mapLocator1.NewConnection += new MapLocator.d_NewConnection(mapLocator1_NewConnection);
 

@@ -18,7 +18,8 @@ namespace GallaLor2
 		private System.ComponentModel.IContainer components;
 
 		/// <summary>
-		/// NicID is given without braces and compared wrapped in them, so "ABC" matches Id "{ABC}".
+		/// NicID is given without braces and compared with the Id's braces dropped, so "ABC" matches
+		/// Id "{ABC}" on Windows and "eth0" matches Id "eth0" on Linux.
 		/// The loop does not stop early, so the last match wins.
 		/// </summary>
 		public NetworkInfo(string NicID)
@@ -28,7 +29,7 @@ namespace GallaLor2
 			NetworkInterface[] ints = NetworkInterface.GetAllNetworkInterfaces();
 			foreach (NetworkInterface nic in ints)
 			{
-				if (nic.Id == "{" + NicID + "}")
+				if (nic.Id.Trim('{', '}') == NicID)
 				{
 					NnIC = nic;
 				}

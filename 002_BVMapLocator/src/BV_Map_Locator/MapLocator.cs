@@ -62,6 +62,11 @@ namespace BV_Map_Locator
         private delegate void d_dem();
         private delegate void d_showRemote(string sip);
         #endregion Private Delegates
+        public delegate void d_NewConnection(List<TCPUDPConnection> Tokens);
+        /// <summary>
+        /// Raised with each new connection table, on the thread that read it.
+        /// </summary>
+        public event d_NewConnection NewConnection;
         private Label lblWhois = new Label();
         public bool VISIBLEONSTART
         {
@@ -252,6 +257,10 @@ namespace BV_Map_Locator
            try
            {
                List<TCPUDPConnection> tcplist = (List<TCPUDPConnection>)o;
+               if (NewConnection != null)
+               {
+                   NewConnection(tcplist);
+               }
                // The list is rebuilt from scratch on every event, so closed connections disappear
                // on the next update.
                loco.Clear();
@@ -364,6 +373,8 @@ namespace BV_Map_Locator
                         break;
 
                     case "Filled Graph":
+                        FillUnder(e.Graphics, Properties.Settings.Default.RX1, pfRX);
+                        FillUnder(e.Graphics, Properties.Settings.Default.TX1, pfTX);
                         break;
 
                     case "Scatter Graph":
@@ -582,6 +593,18 @@ namespace BV_Map_Locator
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Fills the area between a curve and the 0% line, half transparent so that both
+        /// curves stay visible.
+        /// </summary>
+        private void FillUnder(Graphics g, Color c, PointF[] curve)
+        {
+            List<PointF> area = new List<PointF>(curve);
+            area.Add(new PointF(curve[curve.Length - 1].X, fTopGraph));
+            area.Add(new PointF(curve[0].X, fTopGraph));
+            g.FillPolygon(new SolidBrush(Color.FromArgb(160, c)), area.ToArray());
         }
 
         private void picMap_MouseMove(object sender, MouseEventArgs e)
@@ -1076,6 +1099,7 @@ namespace BV_Map_Locator
                 PointF pr = new PointF(graphX, (fTopGraph - (fTopGraph / 100 * bytePercentagesRX[i - 1])));
                 switch (grphType)
                 {
+                    case "Filled Graph":
                     case "Line Graph":
                         pr = new PointF(graphX, (fTopGraph - (fTopGraph / 100 * bytePercentagesRX[i - 1])));
                         pntsRXCurves.Add(pr);
