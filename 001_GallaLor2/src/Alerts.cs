@@ -61,8 +61,8 @@ namespace GallaLor2
             Place(cbRTX, "cbRTX", 5, 197, 100, 21);
             cbRTX.Items.AddRange(new object[] { "Received", "Sent", "Transfered" });
             AddLabel("more than", 110, 200);
-            Place(txtAmount, "txtAmount", 170, 197, 50, 20);
-            Place(cbUnit, "cbUnit", 225, 197, 50, 21);
+            Place(txtAmount, "txtAmount", 170, 197, 40, 20);
+            Place(cbUnit, "cbUnit", 215, 197, 60, 21);
             cbUnit.Items.AddRange(ByteUnits);
             AddLabel("within", 5, 227);
             Place(txtTime, "txtTime", 60, 224, 50, 20);
@@ -92,6 +92,7 @@ namespace GallaLor2
             Place(txtSound, "txtSound", 355, 55, 170, 20);
             AddButton("btnSound", "...", 530, 54, new EventHandler(btnSound_Click)).Width = 25;
             AddCheck(chkWatchPorts, "chkWatchPorts", "Watch ports", 285, 82);
+            chkWatchPorts.Width = 95;
             AddCheck(chkVoicePort, "chkVoicePort", "Speak port connections", 385, 82);
             chkVoicePort.Width = 170;
             Place(lstPorts, "lstPorts", 285, 108, 270, 120);

@@ -143,8 +143,10 @@ namespace GallaLor2
                                             {
                                                 // Notify user
                                                 ftps.Add(tok.Remote.Address.ToString());
+                                                // Mono shows a balloon only from the UI thread, and
+                                                // this handler runs on the connection table's thread.
                                                 if (Settings.Default.WatchPorts)
-                                                    trayIco.ShowBalloonTip(1000, desc, desc + " has connected to " + loc.countryName + " (" + loc.city + ") " + "\r\nIP: " + tok.RemoteAddress, ToolTipIcon.Info);
+                                                    BeginInvoke((MethodInvoker)delegate { trayIco.ShowBalloonTip(1000, desc, desc + " has connected to " + loc.countryName + " (" + loc.city + ") " + "\r\nIP: " + tok.RemoteAddress, ToolTipIcon.Info); });
                                                 if (Settings.Default.VoicePort)
                                                 {
                                                     System.Speech.Synthesis.SpeechSynthesizer speaker = new System.Speech.Synthesis.SpeechSynthesizer();
@@ -189,8 +191,9 @@ namespace GallaLor2
 
         void AlertChecker_Popup(string Msg)
         {
-            // Alert balloons stay up for 5000 ms, longer than the 1000 ms port notices.
-            trayIco.ShowBalloonTip(5000, "GallaLor Alert", Msg, ToolTipIcon.Info);
+            // Alert balloons stay up for 5000 ms, longer than the 1000 ms port notices. Alerts
+            // come from Historia's timer thread, and Mono shows a balloon only from the UI thread.
+            BeginInvoke((MethodInvoker)delegate { trayIco.ShowBalloonTip(5000, "GallaLor Alert", Msg, ToolTipIcon.Info); });
         }
 
         bool loaded = false;
