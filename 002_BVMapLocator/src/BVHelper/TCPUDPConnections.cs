@@ -59,9 +59,10 @@ namespace BVHelper
                 {
                     key.Append(c.Protocol).Append(c.LocalAddress).Append(c.RemoteAddress).Append(c.State).Append(c.PID).Append('\n');
                 }
-                if (key.ToString() != lastTable)
+                string text = key.ToString();
+                if (text != lastTable)
                 {
-                    lastTable = key.ToString();
+                    lastTable = text;
                     if (ConnectionChange != null)
                     {
                         ConnectionChange(table);
