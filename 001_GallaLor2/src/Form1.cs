@@ -436,7 +436,7 @@ namespace GallaLor2
             {
                 case "Maxmind": //maxmind
                     {
-                        Process.Start("http://www.maxmind.com");
+                        Browser.Open("http://www.maxmind.com");
                         break;
                     }
                 case "About": // about
@@ -447,32 +447,32 @@ namespace GallaLor2
                     }
                 case "Digg GallaLor": //diggit
                     {
-                        Process.Start("http://digg.com/submit?phase=2&url=http://www.kestrel-studio.example/software.php?id=106070&title=GallaLor");
+                        Browser.Open("http://digg.com/submit?phase=2&url=http://www.kestrel-studio.example/software.php?id=106070&title=GallaLor");
                         break;
                     }
                 case "Bookmark at del.icio.us": //delicious
                     {
-                        Process.Start("http://del.icio.us/post?url=http://www.kestrel-studio.example/software.php?id=106070&title=GallaLor");
+                        Browser.Open("http://del.icio.us/post?url=http://www.kestrel-studio.example/software.php?id=106070&title=GallaLor");
                         break;
                     }
                 case "Bookmark at Google": //google bookmark
                     {
-                        Process.Start("http://www.google.com/bookmarks/mark?op=edit&output=popup&bkmk=http://www.kestrel-studio.example/software.php?id=106070&title=GallaLor");
+                        Browser.Open("http://www.google.com/bookmarks/mark?op=edit&output=popup&bkmk=http://www.kestrel-studio.example/software.php?id=106070&title=GallaLor");
                         break;
                     }
                 case "StumbleUpon GallaLor": // stumbleupon
                     {
-                        Process.Start("http://www.stumbleupon.com/submit?url=http://www.kestrel-studio.example/software.php?id=106070&title=GallaLor");
+                        Browser.Open("http://www.stumbleupon.com/submit?url=http://www.kestrel-studio.example/software.php?id=106070&title=GallaLor");
                         break;
                     }
                 case "Like @ Facebook": //facebook
                     {
-                        Process.Start("http://www.facebook.com/sharer.php?u=www.kestrel-studio.example/software.php?id=106070");
+                        Browser.Open("http://www.facebook.com/sharer.php?u=www.kestrel-studio.example/software.php?id=106070");
                         break;
                     }
                 case "Tweet on Twitter"://twitter
                     {
-                        Process.Start("http://twitter.com/home?status=RT+@KestrelStudio+www.kestrel-studio.example/software.php?id=106070");
+                        Browser.Open("http://twitter.com/home?status=RT+@KestrelStudio+www.kestrel-studio.example/software.php?id=106070");
                         break;
                     }
                 case "GallaLor Help": // help
@@ -481,22 +481,22 @@ namespace GallaLor2
                     }
                 case "Contact Author": //contact author
                     {
-                        Process.Start("mailto:author@kestrel-studio.example");
+                        Browser.Open("mailto:author@kestrel-studio.example");
                         break;
                     }
                 case "GallaLor Home": // GallaLor Home
                     {
-                        Process.Start("http://www.kestrel-studio.example/software.php?id=106070");
+                        Browser.Open("http://www.kestrel-studio.example/software.php?id=106070");
                         break;
                     }
                 case "Brightfield Labs":
                     {
-                        Process.Start("http://www.brightfield-labs.example");
+                        Browser.Open("http://www.brightfield-labs.example");
                         break;
                     }
                 case "Kestrel Studio":
                     {
-                        Process.Start("http://www.kestrel-studio.example");
+                        Browser.Open("http://www.kestrel-studio.example");
                         break;
                     }
             }
@@ -715,6 +715,9 @@ namespace GallaLor2
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             allowClose = true;
+            // Mono's NotifyIcon removes a still visible tray icon again from its finalizer, after
+            // the X connection is gone: the window freezes or the program crashes on its way out.
+            trayIco.Visible = false;
             Close();
         }
 
@@ -729,7 +732,7 @@ namespace GallaLor2
 
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.gallalor.example/help.htm");
+            Browser.Open("http://www.gallalor.example/help.htm");
         }
 
         bool allowClose = false;
@@ -840,6 +843,8 @@ namespace GallaLor2
             private void tsbExit_Click(object sender, EventArgs e)
             {
                 allowClose = true;
+                // Hidden first, as in exitToolStripMenuItem_Click.
+                trayIco.Visible = false;
                 Close();
             }
 
@@ -882,7 +887,7 @@ namespace GallaLor2
 
             private void donateToolStripMenuItem_Click(object sender, EventArgs e)
             {
-                Process.Start("https://www.paypal.com/cgi-bin/webscr?cmd=_xclick&business=owner%40brightfield-labs%2eexample&no_shipping=0&no_note=1&tax=0&currency_code=GBP&lc=GB&bn=PP%2dDonationsBF&charset=UTF%2d8");
+                Browser.Open("https://www.paypal.com/cgi-bin/webscr?cmd=_xclick&business=owner%40brightfield-labs%2eexample&no_shipping=0&no_note=1&tax=0&currency_code=GBP&lc=GB&bn=PP%2dDonationsBF&charset=UTF%2d8");
             }
 
             /// <summary>
@@ -957,7 +962,7 @@ namespace GallaLor2
 
             private void hireMeToolStripMenuItem_Click(object sender, EventArgs e)
             {
-                Process.Start("http://developer.kestrel-studio.example");
+                Browser.Open("http://developer.kestrel-studio.example");
             }
 
         private IContainer components = null;
@@ -1237,7 +1242,8 @@ namespace GallaLor2
             this.tsCustom.Size = new Size(100, 23);
             this.tsCustom.Text = "Custom bps";
             this.tsCustom.ToolTipText = "Enter Value and Press Enter";
-            this.tsCustom.KeyDown += new KeyEventHandler(this.toolStripTextBox1_KeyDown);
+            // Mono raises no KeyDown for Enter in a ToolStripTextBox of a drop-down, only KeyUp.
+            this.tsCustom.KeyUp += new KeyEventHandler(this.toolStripTextBox1_KeyDown);
             this.tsCustom.Click += new EventHandler(this.networkSpeedToolStripMenuItem_Click);
             // 
             // tsGraphType

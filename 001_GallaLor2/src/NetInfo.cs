@@ -153,7 +153,7 @@ namespace GallaLor2
                 ArrayList ipaddr = new ArrayList();
                 foreach (IPAddressInformation ip in nic.GetIPProperties().AnycastAddresses)
                 {
-                    ipaddr.Add(ip.ToString());
+                    ipaddr.Add(ip.Address.ToString());
                 }
                 return ipaddr;
             }

@@ -74,6 +74,8 @@ namespace GallaLor2.Tests
                 ListViewItem mtu = null, unicast = null;
                 foreach (ListViewItem row in rows.Items)
                 {
+                    // A value, never the type name of an address object.
+                    Assert.DoesNotContain("System.", row.SubItems[1].Text);
                     if (row.Text == "MTU") mtu = row;
                     if (row.Text == "UniCast IP Address") unicast = row;
                 }

@@ -236,7 +236,7 @@ namespace BV_Map_Locator
                 lat = Showtoken.Loco.latitude.ToString();
                 lon = Showtoken.Loco.longitude.ToString();
             }
-            System.Diagnostics.Process.Start("http://www.map-viewer.example/online-map.php?lat="+lat+"&lng="+lon);
+            Browser.Open("http://www.map-viewer.example/online-map.php?lat="+lat+"&lng="+lon);
         }
 
         /// <summary>

@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BV_Map_Locator;
+using Xunit;
+
+namespace GallaLor2.Tests
+{
+    public class MenuTests
+    {
+        [Fact]
+        public void Links_HandTheirUrlToTheBrowser()
+        {
+            // xdg-open hands a link to the program in BROWSER when the desktop names none.
+            string log = Path.GetTempFileName();
+            string script = log + ".sh";
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> \"" + log + "\"\n");
+            using (System.Diagnostics.Process chmod = System.Diagnostics.Process.Start("chmod", "+x \"" + script + "\""))
+            {
+                chmod.WaitForExit();
+            }
+            Environment.SetEnvironmentVariable("BROWSER", script);
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Label map = Support.Field<Label>(Support.Field<MapLocator>(form, "mapLocator1"), "lblMap");
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { EventArgs.Empty });
+                Assert.True(Support.Pump(() => File.ReadAllText(log).Contains("online-map.php?lat=0&lng=0"), 10000));
+                Support.Field<ToolStripMenuItem>(form, "maxmindToolStripMenuItem").PerformClick();
+                Assert.True(Support.Pump(() => File.ReadAllText(log).Contains("http://www.maxmind.com"), 10000));
+                Support.Field<ToolStripMenuItem>(form, "contactTheAuthorToolStripMenuItem").PerformClick();
+                Assert.True(Support.Pump(() => File.ReadAllText(log).Contains("mailto:author@"), 10000));
+            }
+        }
+
+        [Fact]
+        public void EnterInCustomBps_SetsAndSavesTheGraphScale()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                ToolStripTextBox custom = Support.Field<ToolStripTextBox>(form, "tsCustom");
+                custom.Text = "4000000";
+                // Mono raises only KeyUp for Enter in the drop-down's text box.
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(custom.TextBox, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.Equal(4000000, Support.Field<MapLocator>(form, "mapLocator1").MaxSpeed);
+            }
+            using (MapLocator next = new MapLocator())
+            {
+                // 1 takes the saved MAXSPEED.
+                next.ChangeMaxSpeed(1);
+                Assert.Equal(4000000, next.MaxSpeed);
+            }
+        }
+
+        [Fact]
+        public void Exit_HidesTheTrayIcon_AndClosesTheWindow()
+        {
+            Form1 form = new Form1();
+            form.Show();
+            NotifyIcon tray = Support.Field<NotifyIcon>(form, "trayIco");
+            Support.Field<ToolStripButton>(form, "tsbExit").PerformClick();
+            Assert.False(tray.Visible);
+            Assert.True(form.IsDisposed);
+        }
+    }
+}
