@@ -52,8 +52,8 @@ namespace GallaLor2
                 node = xdoc.DocumentElement.SelectSingleNode("Mins");
                 double mins = double.Parse(node.InnerText);
                 // Limits are only tested once the window has run out. For example, Start 10:00
-                // with Mins 60 is first tested at 11:00. If the limit isn't reached, nothing is
-                // reset, so the counts keep growing past the window.
+                // with Mins 60 is first tested at 11:00. If the limit isn't reached, the counts and
+                // Start are reset below, so the next window counts only its own traffic.
                 if (start.AddMinutes(mins) <= end)
                 {
                     node = xdoc.DocumentElement.SelectSingleNode("TX");
@@ -66,42 +66,57 @@ namespace GallaLor2
                     string rtx = node.InnerText;
 
                     // Only these exact spellings are checked; any other RTX value never alerts.
-                    switch (rtx)
+                    try
                     {
-                        case "Received":
-                            if (long.Parse(rx) >= long.Parse(alset))
-                            {
-                                xdoc.DocumentElement.SelectSingleNode("RX").InnerText = "0";
-                                xdoc.DocumentElement.SelectSingleNode("Start").InnerText = end.ToString();
-                                // The counter and Start are reset and saved before any
-                                // notification runs. If an action below throws, this alert is not
-                                // raised again for the same window, but the exception leaves the
-                                // loop and later files go unchecked.
-                                xdoc.Save(files[x]);
-                                AlertUser(xdoc);
-                            }
-                            break;
-                        case "Sent":
-                            if (long.Parse(tx) >= long.Parse(alset))
-                            {
-                                xdoc.DocumentElement.SelectSingleNode("TX").InnerText = "0";
-                                xdoc.DocumentElement.SelectSingleNode("Start").InnerText = end.ToString();
-                                xdoc.Save(files[x]);
-                                AlertUser(xdoc);
-                            }
-                            break;
-                        case "Transfered":
-                            // Sums both directions. For example, RX 600 and TX 500 against ALSet
-                            // 1000 gives 1100, which triggers.
-                            if ((long.Parse(rx) + long.Parse(tx)) >= long.Parse(alset))
-                            {
-                                xdoc.DocumentElement.SelectSingleNode("RX").InnerText = "0";
-                                xdoc.DocumentElement.SelectSingleNode("TX").InnerText = "0";
-                                xdoc.DocumentElement.SelectSingleNode("Start").InnerText = end.ToString();
-                                xdoc.Save(files[x]);
-                                AlertUser(xdoc);
-                            }
-                            break;
+                        switch (rtx)
+                        {
+                            case "Received":
+                                if (long.Parse(rx) >= long.Parse(alset))
+                                {
+                                    xdoc.DocumentElement.SelectSingleNode("RX").InnerText = "0";
+                                    xdoc.DocumentElement.SelectSingleNode("Start").InnerText = end.ToString();
+                                    // The counter and Start are reset and saved before any
+                                    // notification runs, so this alert is raised once for its
+                                    // window even if an action below throws.
+                                    xdoc.Save(files[x]);
+                                    AlertUser(xdoc);
+                                }
+                                break;
+                            case "Sent":
+                                if (long.Parse(tx) >= long.Parse(alset))
+                                {
+                                    xdoc.DocumentElement.SelectSingleNode("TX").InnerText = "0";
+                                    xdoc.DocumentElement.SelectSingleNode("Start").InnerText = end.ToString();
+                                    xdoc.Save(files[x]);
+                                    AlertUser(xdoc);
+                                }
+                                break;
+                            case "Transfered":
+                                // Sums both directions. For example, RX 600 and TX 500 against ALSet
+                                // 1000 gives 1100, which triggers.
+                                if ((long.Parse(rx) + long.Parse(tx)) >= long.Parse(alset))
+                                {
+                                    xdoc.DocumentElement.SelectSingleNode("RX").InnerText = "0";
+                                    xdoc.DocumentElement.SelectSingleNode("TX").InnerText = "0";
+                                    xdoc.DocumentElement.SelectSingleNode("Start").InnerText = end.ToString();
+                                    xdoc.Save(files[x]);
+                                    AlertUser(xdoc);
+                                }
+                                break;
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // A notification failed, for example when the mail server cannot be
+                        // reached: the other alerts are still checked.
+                    }
+                    // Start is at end only where the alert was raised above.
+                    if (xdoc.DocumentElement.SelectSingleNode("Start").InnerText != end.ToString())
+                    {
+                        xdoc.DocumentElement.SelectSingleNode("RX").InnerText = "0";
+                        xdoc.DocumentElement.SelectSingleNode("TX").InnerText = "0";
+                        xdoc.DocumentElement.SelectSingleNode("Start").InnerText = end.ToString();
+                        xdoc.Save(files[x]);
                     }
                 }
             }
@@ -136,34 +151,38 @@ namespace GallaLor2
                 string message = Msg + " on Computer " + hostname + " at " + DateTime.Now.ToString() + "";
 
 
-                SmtpClient client = new SmtpClient(smtp);
                 // The alert is sent from and to the same configured address.
-                MailMessage mail = new MailMessage(frommail, frommail, "GallaLor Alert", message);
-                client.Send(mail);
+                using (SmtpClient client = new SmtpClient(smtp))
+                using (MailMessage mail = new MailMessage(frommail, frommail, "GallaLor Alert", message))
+                {
+                    client.Send(mail);
+                }
             }
             p = xdoc.DocumentElement.SelectSingleNode("Actions/Voice");
             if (p.InnerText == "1")
             {
-                SpeechSynthesizer speech = new SpeechSynthesizer();
-                string username = SystemInformation.UserName;
-                string greet = "Good Day " + username;
-                if (DateTime.Now.Hour < 12)
+                using (SpeechSynthesizer speech = new SpeechSynthesizer())
                 {
-                    greet = "Good Morning " + username;
+                    string username = SystemInformation.UserName;
+                    string greet = "Good Day " + username;
+                    if (DateTime.Now.Hour < 12)
+                    {
+                        greet = "Good Morning " + username;
+                    }
+                    else if ((DateTime.Now.Hour >= 12) && (DateTime.Now.Hour <= 18))
+                    {
+                        // Hours 12 through 18 count as afternoon, so 18:59 still gets the afternoon
+                        // greeting.
+                        greet = "Good Afternoon " + username;
+                    }
+                    else
+                    {
+                        greet = "Good Evening " + username;
+                    }
+                    PromptBuilder SpeechBuilder = new PromptBuilder();
+                    SpeechBuilder.AppendText(greet + Msg, PromptEmphasis.Strong);
+                    speech.Speak(SpeechBuilder);
                 }
-                else if ((DateTime.Now.Hour >= 12) && (DateTime.Now.Hour <= 18))
-                {
-                    // Hours 12 through 18 count as afternoon, so 18:59 still gets the afternoon
-                    // greeting.
-                    greet = "Good Afternoon " + username;
-                }
-                else
-                {
-                    greet = "Good Evening " + username;
-                }
-                PromptBuilder SpeechBuilder = new PromptBuilder();
-                SpeechBuilder.AppendText(greet + Msg, PromptEmphasis.Strong);
-                speech.Speak(SpeechBuilder);
             }
             p = xdoc.DocumentElement.SelectSingleNode("Actions/Agent");
             if (p.InnerText == "1")

@@ -281,10 +281,9 @@ namespace GallaLor2
             if (blnFirst==true)
             {
                 //change max tx and rc graph speed back to interface speed
-                tsGraphType.DropDownItems[1].Image = Properties.Resources.favicon;
+                scatterGraphToolStripMenuItem_Click(tsGraphType.DropDownItems[1], e);
 
-                tsMaxSpeed.DropDownItems[0].Image = Properties.Resources.arrow;
-                mapLocator1.ChangeMaxSpeed(0);
+                ChangeNetSpeed(tsMaxSpeed.DropDownItems[0]);
             }
 
             Properties.Settings.Default.NICNME = ni.Name;
@@ -689,11 +688,6 @@ namespace GallaLor2
                         }
                     }
 
-                    if (OLDic != null)
-                    {
-                        DestroyIcon(OLDic.Handle);
-                    }
-
                     Icon newico = null;
 
                     // GetHicon creates an unmanaged icon handle. Icon.FromHandle wraps it without
@@ -708,8 +702,6 @@ namespace GallaLor2
 
                     if (newico != null)
                     {
-                        OLDic = trayIco.Icon;
-
                         trayIco.Icon = newico;
                         this.Icon = newico;
                     }
@@ -717,7 +709,13 @@ namespace GallaLor2
 
                     tb.Dispose();
 
-                    DestroyIcon(newico.Handle);
+                    // The previous tick's icon is no longer shown, so its handle is released
+                    // now; this tick's icon is kept until the next tick replaces it.
+                    if (OLDic != null)
+                    {
+                        DestroyIcon(OLDic.Handle);
+                    }
+                    OLDic = newico;
 
                     string trayText = Properties.Settings.Default.NICNME + "\r\nRX: " + mapLocator1.RXPercent.ToString() + "%" + "\r\nTX: " + mapLocator1.TXPercent.ToString() + "%";
                     // The notify icon text cannot exceed 63 characters on this framework, and a

@@ -829,7 +829,7 @@ namespace GallaLor2
             this.MinimumSize = new System.Drawing.Size(721, 389);
             this.Name = "Form1";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "GallaLor 2.1";
             this.Load += new System.EventHandler(this.Form1_Load);
             this.Move += new System.EventHandler(this.Form1_Move);

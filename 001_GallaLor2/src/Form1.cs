@@ -149,15 +149,17 @@ namespace GallaLor2
                                                     BeginInvoke((MethodInvoker)delegate { trayIco.ShowBalloonTip(1000, desc, desc + " has connected to " + loc.countryName + " (" + loc.city + ") " + "\r\nIP: " + tok.RemoteAddress, ToolTipIcon.Info); });
                                                 if (Settings.Default.VoicePort)
                                                 {
-                                                    System.Speech.Synthesis.SpeechSynthesizer speaker = new System.Speech.Synthesis.SpeechSynthesizer();
-                                                    String service = desc + " has connected to " + loc.city + " in " + loc.countryName;
-                                                    System.Speech.Synthesis.PromptBuilder builder = new System.Speech.Synthesis.PromptBuilder();
+                                                    using (System.Speech.Synthesis.SpeechSynthesizer speaker = new System.Speech.Synthesis.SpeechSynthesizer())
+                                                    {
+                                                        String service = desc + " has connected to " + loc.city + " in " + loc.countryName;
+                                                        System.Speech.Synthesis.PromptBuilder builder = new System.Speech.Synthesis.PromptBuilder();
 
-                                                    builder.AppendText(service, System.Speech.Synthesis.PromptEmphasis.Moderate);
+                                                        builder.AppendText(service, System.Speech.Synthesis.PromptEmphasis.Moderate);
 
-                                                    // Speak is synchronous, so this handler does not
-                                                    // continue until the sentence has been spoken.
-                                                    speaker.Speak(builder);
+                                                        // Speak is synchronous, so this handler does not
+                                                        // continue until the sentence has been spoken.
+                                                        speaker.Speak(builder);
+                                                    }
                                                     
 
 
@@ -399,13 +401,12 @@ namespace GallaLor2
             System.Net.NetworkInformation.NetworkInterface net = (System.Net.NetworkInformation.NetworkInterface)tsi.Tag;
             mapLocator1.MonitorNic(net);
             NicID = net.Id.Replace("{", "").Replace("}", "");
-            // On a first pick, the graph marker moves to item 1 (Filled Graph) and the speed
-            // marker to item 0 (Interface Speed), and the scale switches to interface speed.
+            // On a first pick, the graph moves to item 1 (Filled Graph) and the scale to item 0
+            // (Interface Speed), as if both were clicked, so their markers move with them.
             if (IsNIC)
             {
-                tsGraphType.DropDownItems[1].Image = Resources.favicon;
-                tsMaxSpeed.DropDownItems[0].Image = Resources.arrow;
-                mapLocator1.ChangeMaxSpeed(0);
+                scatterGraphToolStripMenuItem_Click(tsGraphType.DropDownItems[1], e);
+                ChangeNetSpeed(tsMaxSpeed.DropDownItems[0]);
             }
 
             // The choice is saved by name. Form1_Load matches it by name against the live
@@ -805,11 +806,6 @@ namespace GallaLor2
                 }
             }
 
-            if (OLDic != null)
-            {
-                DestroyIcon(OLDic.Handle);
-            }
-
             Icon icon = null;
             // GetHicon creates an unmanaged icon handle that the Bitmap does not own. Such handles
             // are released only through DestroyIcon.
@@ -819,8 +815,6 @@ namespace GallaLor2
             if (icon != null)
             {
               
-                // The previous tray icon is kept so its handle can be released on the next tick.
-                OLDic = trayIco.Icon;
                 trayIco.Icon = icon;
                 this.Icon = icon;
             }
@@ -833,7 +827,13 @@ namespace GallaLor2
                 trayIco.Icon = Resources.globe;
             }
             bit.Dispose();
-            DestroyIcon(icon.Handle);
+            // The previous tick's icon is no longer shown, so its handle is released now; this
+            // tick's icon is kept until the next tick replaces it.
+            if (OLDic != null)
+            {
+                DestroyIcon(OLDic.Handle);
+            }
+            OLDic = icon;
             // The tooltip shows the raw percentages, which can exceed 100 even though the bars are
             // capped.
             trayIco.Text = Settings.Default.NICNME + "\r\nRX: " + mapLocator1.RXPercent.ToString() + "%\r\nTX: " + mapLocator1.TXPercent.ToString() + "%";
@@ -1799,7 +1799,7 @@ namespace GallaLor2
             this.MinimumSize = new Size(100, 100);
             this.Name = "Form1";
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
+            this.StartPosition = FormStartPosition.Manual;
             this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
             this.Load += new EventHandler(this.Form1_Load);
             this.LocationChanged += new EventHandler(this.Form1_LocationChanged);

@@ -79,8 +79,10 @@ namespace GallaLor2
 
         /// <summary>
         /// Any failure in here is swallowed and ends this save for all remaining adapters. Their
-        /// baselines were not moved on, so their traffic is counted on the next save.
+        /// baselines were not moved on, so their traffic is counted on the next save. The timer's
+        /// pool thread and the exit save on the UI thread take turns here.
         /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         void SaveData()
         {
             try
@@ -125,8 +127,14 @@ namespace GallaLor2
                         doc += "<H23 RX=\"0\" TX=\"0\" />";
                         doc += "</Transfers>";
                         byte[] info = new System.Text.ASCIIEncoding().GetBytes(doc);
-                        fs.Write(info, 0, info.Length);
-                        fs.Close();
+                        try
+                        {
+                            fs.Write(info, 0, info.Length);
+                        }
+                        finally
+                        {
+                            fs.Close();
+                        }
                     }
 
                     //create a yearly file too!
@@ -151,8 +159,14 @@ namespace GallaLor2
                         doc += "<M12 RX=\"0\" TX=\"0\" />";
                         doc += "</Transfers>";
                         byte[] info = new System.Text.ASCIIEncoding().GetBytes(doc);
-                        fs.Write(info, 0, info.Length);
-                        fs.Close();
+                        try
+                        {
+                            fs.Write(info, 0, info.Length);
+                        }
+                        finally
+                        {
+                            fs.Close();
+                        }
                     }
 
                     DateTime Now = DateTime.Now;
@@ -171,18 +185,24 @@ namespace GallaLor2
                         
                         doc += "</Transfers>";
                         byte[] info = new System.Text.ASCIIEncoding().GetBytes(doc);
-                        fs.Write(info, 0, info.Length);
-                        fs.Close();
+                        try
+                        {
+                            fs.Write(info, 0, info.Length);
+                        }
+                        finally
+                        {
+                            fs.Close();
+                        }
                     }
 
                     long Rx = Nics[i].GetIPv4Statistics().BytesReceived;
                     long Tx = Nics[i].GetIPv4Statistics().BytesSent;
 
                     // Delta is the counter growth since the previous save for this adapter, so
-                    // each save adds only the traffic of the last interval. If the counter goes
-                    // down between saves, the delta is negative and is added as such.
-                    long CalcRx = Rx - LastTick[Nics[i].Id].RX;
-                    long CalcTx = Tx - LastTick[Nics[i].Id].TX;
+                    // each save adds only the traffic of the last interval. A counter that went
+                    // down was reset or wrapped (an adapter restart) and counts again from 0.
+                    long CalcRx = Rx >= LastTick[Nics[i].Id].RX ? Rx - LastTick[Nics[i].Id].RX : Rx;
+                    long CalcTx = Tx >= LastTick[Nics[i].Id].TX ? Tx - LastTick[Nics[i].Id].TX : Tx;
 
                     String LastTime = DateTime.Now.ToLongTimeString();
 

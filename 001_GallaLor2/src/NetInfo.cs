@@ -18,7 +18,7 @@ namespace GallaLor2
         NetworkInterface nic;
 
         /// <summary>
-        /// Gateway and every property after it read this interface, and they throw
+        /// MacAddress, Gateway and every property after it read this interface, and they throw
         /// NullReferenceException if it has not been set.
         /// </summary>
         public NetworkInterface NIC
@@ -38,10 +38,12 @@ namespace GallaLor2
             get
             {
                 ArrayList addr = new ArrayList();
-                // The loop variable hides the nic field, so this covers every captured interface
-                // rather than NIC.
+                // The loop variable hides the nic field; only the captured interface with NIC's Id
+                // is listed.
                 foreach(NetworkInterface nic in nics)
                 {
+                    if (nic.Id != this.nic.Id)
+                        continue;
                     byte[] bytes = nic.GetPhysicalAddress().GetAddressBytes();
                     string arpstat = "";
                     // Display the physical address in hexadecimal.

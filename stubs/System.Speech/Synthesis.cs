@@ -40,7 +40,7 @@ namespace System.Speech.Synthesis
         }
     }
 
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         /// <summary>
         /// Speaks the prompt and returns once it has been spoken. The text goes to espeak-ng on
@@ -57,6 +57,13 @@ namespace System.Speech.Synthesis
                 speaker.StandardInput.Close();
                 speaker.WaitForExit();
             }
+        }
+
+        /// <summary>
+        /// Each Speak runs espeak-ng to its end, so there is nothing left to release.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

@@ -91,6 +91,47 @@ namespace GallaLor2.Tests
             Assert.Single(popups);
             Assert.Contains("You have Received more than 1 KB on lo within the last 1 Minutes", popups[0]);
             Assert.Equal("0", Node(file, "RX"));
+
+            // A window that ends below the limit starts the next one from zero.
+            SetNode(file, "ALSet", "1000000000000");
+            SetNode(file, "RX", "500");
+            SetNode(file, "Start", DateTime.Now.AddMinutes(-2).ToString());
+            Support.Call(history, "SaveData");
+            Assert.Single(popups);
+            Assert.Equal("0", Node(file, "RX"));
+            Assert.True(DateTime.Parse(Node(file, "Start")) > DateTime.Now.AddMinutes(-1));
+        }
+
+        [Fact]
+        public void FailedEmail_LeavesTheOtherAlertsAndTheHistoryGoingOn()
+        {
+            // Nothing listens on 127.0.0.1:25, so the mail of the first alert fails.
+            string mailFile = MakeAlert("Received", "0", "Bytes", "1", false, true);
+            string popupFile = Path.Combine(AlertFolder, "alert_popup.xml");
+            File.Copy(mailFile, popupFile);
+            SetNode(popupFile, "Actions/Email", "0");
+            SetNode(popupFile, "Actions/Popup", "1");
+            Settings.Default.Email = "watcher@localhost.test";
+            Settings.Default.SMTP = "127.0.0.1";
+            typeof(AlertChecker).GetField("Popup", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            List<string> popups = new List<string>();
+            AlertChecker.Popup += popups.Add;
+
+            Historia history = new Historia();
+            history.StartHistoria();
+            SetNode(mailFile, "Start", DateTime.Now.AddMinutes(-2).ToString());
+            SetNode(popupFile, "Start", DateTime.Now.AddMinutes(-2).ToString());
+            string log = Path.Combine(Application.StartupPath, "Logs", "lo_" + DateTime.Now.ToShortDateString().Replace("/", "_") + ".xml");
+            XmlDocument before = new XmlDocument();
+            before.Load(log);
+            long logged = long.Parse(before.SelectSingleNode("//Transfers/H" + DateTime.Now.Hour).Attributes["RX"].Value);
+            Support.LoopbackTraffic(30000);
+            Support.Call(history, "SaveData");
+
+            Assert.Single(popups);
+            XmlDocument after = new XmlDocument();
+            after.Load(log);
+            Assert.True(long.Parse(after.SelectSingleNode("//Transfers/H" + DateTime.Now.Hour).Attributes["RX"].Value) >= logged + 30000);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
@@ -48,6 +49,9 @@ namespace GallaLor2.Tests
             history.StartHistoria();
             Support.LoopbackTraffic(50000);
             Support.Call(history, "SaveData");
+            // lo's counters restart below the last ones seen, as after an adapter restart.
+            Support.Field<Dictionary<string, HistoryTick>>(history, "LastTick")["lo"] = new HistoryTick(1L << 40, 1L << 40, "");
+            Support.Call(history, "SaveData");
 
             using (HistoryView view = new HistoryView("lo"))
             {
@@ -82,6 +86,21 @@ namespace GallaLor2.Tests
                 int loMtu = Array.Find(NetworkInterface.GetAllNetworkInterfaces(), n => n.Name == "lo").GetIPProperties().GetIPv4Properties().Mtu;
                 Assert.Equal(loMtu.ToString(), mtu.SubItems[1].Text);
                 Assert.Equal("127.0.0.1", unicast.SubItems[1].Text);
+            }
+
+            // Each interface shows its own MAC, or none.
+            foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                using (NetworkInfo info = new NetworkInfo(nic.Id))
+                {
+                    string mac = BitConverter.ToString(nic.GetPhysicalAddress().GetAddressBytes());
+                    string shown = "";
+                    foreach (ListViewItem row in Support.Find<ListView>(info, "lvNets").Items)
+                    {
+                        if (row.Text == "Physical Address (MAC)") shown = row.SubItems[1].Text;
+                    }
+                    Assert.Equal(mac, shown);
+                }
             }
         }
     }
