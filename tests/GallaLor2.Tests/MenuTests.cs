@@ -1,6 +1,11 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BV_Map_Locator;
 using Xunit;
@@ -24,9 +29,31 @@ namespace GallaLor2.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                Label map = Support.Field<Label>(Support.Field<MapLocator>(form, "mapLocator1"), "lblMap");
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { EventArgs.Empty });
+                MapLocator mapLocator = Support.Field<MapLocator>(form, "mapLocator1");
+                Label map = Support.Field<Label>(mapLocator, "lblMap");
+                MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                click.Invoke(map, new object[] { EventArgs.Empty });
                 Assert.True(Support.Pump(() => File.ReadAllText(log).Contains("online-map.php?lat=0&lng=0"), 10000));
+
+                // A clicked dot's place goes with a decimal point, whatever the culture.
+                Support.BuildGeoDatabase();
+                mapLocator.MonitorNic(Array.Find(NetworkInterface.GetAllNetworkInterfaces(), n => n.Name == "lo"));
+                TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                using (TcpClient client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                    MapLocator.TokenObj dot = null;
+                    Assert.True(Support.Pump(() => (dot = Array.Find(Support.Field<MapLocator.TokenObj[]>(mapLocator, "lars") ?? new MapLocator.TokenObj[0], t => t.TcpT.State == "ESTAB" && t.Loco.city == "London" && !t.Rect.IsEmpty)) != null, 15000));
+                    typeof(MapLocator).GetField("mousePoint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mapLocator, dot.Rect.Location);
+                    click.Invoke(Support.Find<PictureBox>(mapLocator, "picMap"), new object[] { EventArgs.Empty });
+                    CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    click.Invoke(map, new object[] { EventArgs.Empty });
+                    Thread.CurrentThread.CurrentCulture = culture;
+                    Assert.True(Support.Pump(() => File.ReadAllText(log).Contains("online-map.php?lat=51.5142&lng=-0.0931"), 10000));
+                }
+                listener.Stop();
                 Support.Field<ToolStripMenuItem>(form, "maxmindToolStripMenuItem").PerformClick();
                 Assert.True(Support.Pump(() => File.ReadAllText(log).Contains("http://www.maxmind.com"), 10000));
                 Support.Field<ToolStripMenuItem>(form, "contactTheAuthorToolStripMenuItem").PerformClick();

@@ -41,10 +41,10 @@ namespace BV_Map_Locator
                 if (!dicons.ContainsKey(eXFile))
                 {
                     ico = System.Drawing.Icon.ExtractAssociatedIcon(eXFile);
-                    // Only the 16x16 copy is cached. The first request for a path raises the full
-                    // extracted icon; later requests raise the cached small one.
+                    // Only the 16x16 copy is cached, and every request for a path raises it.
                     Icon newicon = new Icon(ico, new Size(16, 16));
                     dicons.Add(eXFile, newicon);
+                    ico = newicon;
                 }
                 else
                 {

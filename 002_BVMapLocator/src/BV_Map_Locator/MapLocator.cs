@@ -233,8 +233,8 @@ namespace BV_Map_Locator
             string lon = "0";
             if (Showtoken != null)
             {
-                lat = Showtoken.Loco.latitude.ToString();
-                lon = Showtoken.Loco.longitude.ToString();
+                lat = Showtoken.Loco.latitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                lon = Showtoken.Loco.longitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             Browser.Open("http://www.map-viewer.example/online-map.php?lat="+lat+"&lng="+lon);
         }
@@ -368,8 +368,11 @@ namespace BV_Map_Locator
                 switch (grphType)
                 {
                     case "Line Graph":
-                        e.Graphics.DrawLines(new Pen(Properties.Settings.Default.RX1), pfRX);
-                        e.Graphics.DrawLines(new Pen(Properties.Settings.Default.TX1), pfTX);
+                        using (Pen rx = new Pen(Properties.Settings.Default.RX1), tx = new Pen(Properties.Settings.Default.TX1))
+                        {
+                            e.Graphics.DrawLines(rx, pfRX);
+                            e.Graphics.DrawLines(tx, pfTX);
+                        }
                         break;
 
                     case "Filled Graph":
@@ -383,14 +386,20 @@ namespace BV_Map_Locator
                         if (flashOn)
                         {
                             flashOn = false;
-                            e.Graphics.DrawPath(new Pen(Properties.Settings.Default.RX1), gpRX);
-                            e.Graphics.DrawPath(new Pen(Properties.Settings.Default.TX1), gpTX);
+                            using (Pen rx = new Pen(Properties.Settings.Default.RX1), tx = new Pen(Properties.Settings.Default.TX1))
+                            {
+                                e.Graphics.DrawPath(rx, gpRX);
+                                e.Graphics.DrawPath(tx, gpTX);
+                            }
                         }
                         else
                         {
                             flashOn = true;
-                            e.Graphics.DrawPath(new Pen(Properties.Settings.Default.RX2), gpRX);
-                            e.Graphics.DrawPath(new Pen(Properties.Settings.Default.TX2), gpTX);
+                            using (Pen rx = new Pen(Properties.Settings.Default.RX2), tx = new Pen(Properties.Settings.Default.TX2))
+                            {
+                                e.Graphics.DrawPath(rx, gpRX);
+                                e.Graphics.DrawPath(tx, gpTX);
+                            }
                         }
                         break;
 
@@ -572,24 +581,26 @@ namespace BV_Map_Locator
                     default:
                         break;
                 }
-                SolidBrush sb = new SolidBrush(tcpC);
-                if (to.TcpT.Remote != null)
+                using (SolidBrush sb = new SolidBrush(tcpC))
                 {
-                    if (to.TcpT.Remote.Address.ToString() == System.Net.IPAddress.Any.ToString())
+                    if (to.TcpT.Remote != null)
                     {
-                        // A wildcard entry with an empty state is neither drawn nor given a slot
-                        // in the row. Its hit area is 20x20 around a 10x10 dot.
-                        if (to.TcpT.State != null && to.TcpT.State != "")
+                        if (to.TcpT.Remote.Address.ToString() == System.Net.IPAddress.Any.ToString())
                         {
-                            to.Rect = new System.Drawing.Rectangle((int)pieX, (int)pieY, 20, 20);
-                            e.Graphics.FillPie(sb, (int)pieX, (int)pieY, 10, 10, 0, 360);
-                            pieX += 30;
+                            // A wildcard entry with an empty state is neither drawn nor given a slot
+                            // in the row. Its hit area is 20x20 around a 10x10 dot.
+                            if (to.TcpT.State != null && to.TcpT.State != "")
+                            {
+                                to.Rect = new System.Drawing.Rectangle((int)pieX, (int)pieY, 20, 20);
+                                e.Graphics.FillPie(sb, (int)pieX, (int)pieY, 10, 10, 0, 360);
+                                pieX += 30;
+                            }
+                            continue;
                         }
-                        continue;
-                    }
-                    else
-                    {
-                        e.Graphics.FillPie(sb, (int)pX - 5, (int)pY, 10, 10, 0, 360);
+                        else
+                        {
+                            e.Graphics.FillPie(sb, (int)pX - 5, (int)pY, 10, 10, 0, 360);
+                        }
                     }
                 }
             }
@@ -604,7 +615,10 @@ namespace BV_Map_Locator
             List<PointF> area = new List<PointF>(curve);
             area.Add(new PointF(curve[curve.Length - 1].X, fTopGraph));
             area.Add(new PointF(curve[0].X, fTopGraph));
-            g.FillPolygon(new SolidBrush(Color.FromArgb(160, c)), area.ToArray());
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(160, c)))
+            {
+                g.FillPolygon(brush, area.ToArray());
+            }
         }
 
         private void picMap_MouseMove(object sender, MouseEventArgs e)
