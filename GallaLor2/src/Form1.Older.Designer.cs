@@ -287,7 +287,7 @@ namespace GallaLor2
             this.scatterGraphToolStripMenuItem.Name = "scatterGraphToolStripMenuItem";
             this.scatterGraphToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
             this.scatterGraphToolStripMenuItem.Text = "Scatter Graph";
-            this.scatterGraphToolStripMenuItem.Click += new System.EventHandler(this.scatterGraphToolStripMenuItem_Click);
+            this.scatterGraphToolStripMenuItem.Click += new System.EventHandler(this.graphTypeItem_Click);
             // 
             // lineGraphToolStripMenuItem
             // 
@@ -297,7 +297,7 @@ namespace GallaLor2
             this.lineGraphToolStripMenuItem.Name = "lineGraphToolStripMenuItem";
             this.lineGraphToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
             this.lineGraphToolStripMenuItem.Text = "Line Graph";
-            this.lineGraphToolStripMenuItem.Click += new System.EventHandler(this.scatterGraphToolStripMenuItem_Click);
+            this.lineGraphToolStripMenuItem.Click += new System.EventHandler(this.graphTypeItem_Click);
             // 
             // tsbHistory
             // 
@@ -374,7 +374,7 @@ namespace GallaLor2
             this.ts40per.Size = new System.Drawing.Size(112, 22);
             this.ts40per.Tag = "40";
             this.ts40per.Text = "40%";
-            this.ts40per.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.ts40per.Click += new System.EventHandler(this.opacityItem_Click);
             // 
             // ts60per
             // 
@@ -384,7 +384,7 @@ namespace GallaLor2
             this.ts60per.Size = new System.Drawing.Size(112, 22);
             this.ts60per.Tag = "60";
             this.ts60per.Text = "60%";
-            this.ts60per.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.ts60per.Click += new System.EventHandler(this.opacityItem_Click);
             // 
             // ts80per
             // 
@@ -394,7 +394,7 @@ namespace GallaLor2
             this.ts80per.Size = new System.Drawing.Size(112, 22);
             this.ts80per.Tag = "80";
             this.ts80per.Text = "80%";
-            this.ts80per.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.ts80per.Click += new System.EventHandler(this.opacityItem_Click);
             // 
             // ts100per
             // 
@@ -404,7 +404,7 @@ namespace GallaLor2
             this.ts100per.Size = new System.Drawing.Size(112, 22);
             this.ts100per.Tag = "100";
             this.ts100per.Text = "100%";
-            this.ts100per.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.ts100per.Click += new System.EventHandler(this.opacityItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -436,7 +436,7 @@ namespace GallaLor2
             this.diggGallaLorToolStripMenuItem.Name = "diggGallaLorToolStripMenuItem";
             this.diggGallaLorToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
             this.diggGallaLorToolStripMenuItem.Text = "Digg GallaLor";
-            this.diggGallaLorToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.diggGallaLorToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // bookmarkAtDeliciousToolStripMenuItem
             // 
@@ -446,7 +446,7 @@ namespace GallaLor2
             this.bookmarkAtDeliciousToolStripMenuItem.Name = "bookmarkAtDeliciousToolStripMenuItem";
             this.bookmarkAtDeliciousToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
             this.bookmarkAtDeliciousToolStripMenuItem.Text = "Bookmark at del.icio.us";
-            this.bookmarkAtDeliciousToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.bookmarkAtDeliciousToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // bookmarkAtGoogleToolStripMenuItem
             // 
@@ -456,7 +456,7 @@ namespace GallaLor2
             this.bookmarkAtGoogleToolStripMenuItem.Name = "bookmarkAtGoogleToolStripMenuItem";
             this.bookmarkAtGoogleToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
             this.bookmarkAtGoogleToolStripMenuItem.Text = "Bookmark at Google";
-            this.bookmarkAtGoogleToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.bookmarkAtGoogleToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // bookmarkAtSimpyToolStripMenuItem
             // 
@@ -466,7 +466,7 @@ namespace GallaLor2
             this.bookmarkAtSimpyToolStripMenuItem.Name = "bookmarkAtSimpyToolStripMenuItem";
             this.bookmarkAtSimpyToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
             this.bookmarkAtSimpyToolStripMenuItem.Text = "Bookmark at Simpy";
-            this.bookmarkAtSimpyToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.bookmarkAtSimpyToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // furlGallaLorToolStripMenuItem
             // 
@@ -476,7 +476,7 @@ namespace GallaLor2
             this.furlGallaLorToolStripMenuItem.Name = "furlGallaLorToolStripMenuItem";
             this.furlGallaLorToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
             this.furlGallaLorToolStripMenuItem.Text = "Furl GallaLor";
-            this.furlGallaLorToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.furlGallaLorToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // tsOnline
             // 
@@ -508,7 +508,7 @@ namespace GallaLor2
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(219, 22);
             this.toolStripMenuItem1.Text = "GallaLor Home";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.tsDigg_Click);
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // domainSearchToolStripMenuItem
             // 
@@ -518,7 +518,7 @@ namespace GallaLor2
             this.domainSearchToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.domainSearchToolStripMenuItem.Text = "Domain Search";
             this.domainSearchToolStripMenuItem.Visible = false;
-            this.domainSearchToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.domainSearchToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // dedicatedServersToolStripMenuItem
             // 
@@ -528,7 +528,7 @@ namespace GallaLor2
             this.dedicatedServersToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.dedicatedServersToolStripMenuItem.Text = "Dedicated Servers";
             this.dedicatedServersToolStripMenuItem.Visible = false;
-            this.dedicatedServersToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.dedicatedServersToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // webHostingToolStripMenuItem
             // 
@@ -538,14 +538,14 @@ namespace GallaLor2
             this.webHostingToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.webHostingToolStripMenuItem.Text = "Web Hosting";
             this.webHostingToolStripMenuItem.Visible = false;
-            this.webHostingToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.webHostingToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.ForeColor = System.Drawing.Color.MidnightBlue;
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(216, 6);
-            this.toolStripSeparator2.Click += new System.EventHandler(this.tsDigg_Click);
+            this.toolStripSeparator2.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // grisoftAVGToolStripMenuItem
             // 
@@ -554,7 +554,7 @@ namespace GallaLor2
             this.grisoftAVGToolStripMenuItem.Name = "grisoftAVGToolStripMenuItem";
             this.grisoftAVGToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.grisoftAVGToolStripMenuItem.Text = "Grisoft AVG";
-            this.grisoftAVGToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.grisoftAVGToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // maxmindToolStripMenuItem
             // 
@@ -563,7 +563,7 @@ namespace GallaLor2
             this.maxmindToolStripMenuItem.Name = "maxmindToolStripMenuItem";
             this.maxmindToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.maxmindToolStripMenuItem.Text = "Maxmind";
-            this.maxmindToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.maxmindToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // fastUKBroadbandToolStripMenuItem
             // 
@@ -573,7 +573,7 @@ namespace GallaLor2
             this.fastUKBroadbandToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.fastUKBroadbandToolStripMenuItem.Text = "Fast UK Broadband";
             this.fastUKBroadbandToolStripMenuItem.Visible = false;
-            this.fastUKBroadbandToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.fastUKBroadbandToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -582,7 +582,7 @@ namespace GallaLor2
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(219, 22);
             this.toolStripMenuItem2.Text = "Maker Studio";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.tsDigg_Click);
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // toolStripMenuItem3
             // 
@@ -591,7 +591,7 @@ namespace GallaLor2
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.toolStripMenuItem3.Size = new System.Drawing.Size(219, 22);
             this.toolStripMenuItem3.Text = "Software Dungeon";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.tsDigg_Click);
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // nortonSymantecToolStripMenuItem
             // 
@@ -600,7 +600,7 @@ namespace GallaLor2
             this.nortonSymantecToolStripMenuItem.Name = "nortonSymantecToolStripMenuItem";
             this.nortonSymantecToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.nortonSymantecToolStripMenuItem.Text = "Norton Symantec";
-            this.nortonSymantecToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.nortonSymantecToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // kasperskyAntiVirusToolStripMenuItem
             // 
@@ -609,7 +609,7 @@ namespace GallaLor2
             this.kasperskyAntiVirusToolStripMenuItem.Name = "kasperskyAntiVirusToolStripMenuItem";
             this.kasperskyAntiVirusToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.kasperskyAntiVirusToolStripMenuItem.Text = "Kaspersky Anti-Virus";
-            this.kasperskyAntiVirusToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.kasperskyAntiVirusToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // pCcillinInternetSecurityToolStripMenuItem
             // 
@@ -618,7 +618,7 @@ namespace GallaLor2
             this.pCcillinInternetSecurityToolStripMenuItem.Name = "pCcillinInternetSecurityToolStripMenuItem";
             this.pCcillinInternetSecurityToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.pCcillinInternetSecurityToolStripMenuItem.Text = "PC-cillin Internet Security";
-            this.pCcillinInternetSecurityToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.pCcillinInternetSecurityToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // tsbContactHelp
             // 
@@ -641,7 +641,7 @@ namespace GallaLor2
             this.gallaLorHelpToolStripMenuItem.Name = "gallaLorHelpToolStripMenuItem";
             this.gallaLorHelpToolStripMenuItem.Size = new System.Drawing.Size(192, 22);
             this.gallaLorHelpToolStripMenuItem.Text = "GallaLor Help";
-            this.gallaLorHelpToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.gallaLorHelpToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // contactTheAuthorToolStripMenuItem
             // 
@@ -651,7 +651,7 @@ namespace GallaLor2
             this.contactTheAuthorToolStripMenuItem.Name = "contactTheAuthorToolStripMenuItem";
             this.contactTheAuthorToolStripMenuItem.Size = new System.Drawing.Size(192, 22);
             this.contactTheAuthorToolStripMenuItem.Text = "Contact Author";
-            this.contactTheAuthorToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.contactTheAuthorToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // aboutToolStripMenuItem
             // 
@@ -660,7 +660,7 @@ namespace GallaLor2
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
             this.aboutToolStripMenuItem.Size = new System.Drawing.Size(192, 22);
             this.aboutToolStripMenuItem.Text = "About";
-            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.tsDigg_Click);
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.linkItem_Click);
             // 
             // donateToolStripMenuItem
             // 

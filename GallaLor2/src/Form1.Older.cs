@@ -281,7 +281,7 @@ namespace GallaLor2
             if (blnFirst==true)
             {
                 //change max tx and rc graph speed back to interface speed
-                scatterGraphToolStripMenuItem_Click(tsGraphType.DropDownItems[1], e);
+                graphTypeItem_Click(tsGraphType.DropDownItems[1], e);
 
                 ChangeNetSpeed(tsMaxSpeed.DropDownItems[0]);
             }
@@ -303,7 +303,7 @@ namespace GallaLor2
 
         }
 
-        private void tsDigg_Click(object sender, EventArgs e)
+        private void linkItem_Click(object sender, EventArgs e)
         {
             ToolStripItem tbi = (ToolStripItem)sender;
             // Many menu items share this handler and are told apart by Text. An item whose text
@@ -485,7 +485,7 @@ namespace GallaLor2
            
         }
 
-        private void scatterGraphToolStripMenuItem_Click(object sender, EventArgs e)
+        private void graphTypeItem_Click(object sender, EventArgs e)
         {
             foreach (ToolStripItem t in tsGraphType.DropDownItems)
             {
@@ -793,7 +793,7 @@ namespace GallaLor2
             Process.Start("https://www.paypal.com/cgi-bin/webscr?cmd=_xclick&business=donations%40monitor-home%2eexample&no_shipping=0&no_note=1&tax=0&currency_code=GBP&lc=GB&bn=PP%2dDonationsBF&charset=UTF%2d8");
         }
 
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void opacityItem_Click(object sender, EventArgs e)
         {
             foreach (ToolStripItem t in tsbOpacity.DropDownItems)
             {

@@ -36,12 +36,12 @@ namespace GallaLor2
         public Form1()
         {
             // Test if alerts folder exist, if not, create it
-            String afol = Application.StartupPath + @"\Alerts";
+            String alertsFolder = Application.StartupPath + @"\Alerts";
             // The Alerts folder under the startup path is created first so alert code can rely on
             // it existing.
-            if (!Directory.Exists(afol))
+            if (!Directory.Exists(alertsFolder))
             {
-                Directory.CreateDirectory(afol);
+                Directory.CreateDirectory(alertsFolder);
             }
 
             // AlertChecker.Popup is raised through the type, not an instance. This form shows each
@@ -49,9 +49,7 @@ namespace GallaLor2
             AlertChecker.Popup += new AlertChecker.d_popup(AlertChecker_Popup);
             // History recording starts on its own thread before the controls are built, so the
             // form does not wait for it.
-            System.Threading.ThreadStart ts = new System.Threading.ThreadStart(StartHistory);
-            System.Threading.Thread th = new System.Threading.Thread(ts);
-            th.Start();
+            new System.Threading.Thread(StartHistory).Start();
 
             InitializeComponent();
             
@@ -64,7 +62,7 @@ namespace GallaLor2
             TopMost = Settings.Default.ONTOP;
             // OPACITY is stored as a percentage (40 to 100) and Opacity takes a 0 to 1 fraction,
             // so 80 becomes 0.8.
-            Opacity = ((double)(Settings.Default.OPACITY / 100));
+            Opacity = Settings.Default.OPACITY / 100;
             // Only the four menu values get a marker. Any other stored percentage still applies
             // but shows no arrow.
             switch (Settings.Default.OPACITY.ToString())
@@ -87,7 +85,7 @@ namespace GallaLor2
            
         }
 
-        List<String> ftps = new List<string>();
+        List<String> announcedAddresses = new List<string>();
         bool UpdateIsLive = false;
 
         /// <summary>
@@ -118,16 +116,16 @@ namespace GallaLor2
                         if (Settings.Default.WatchPorts | Settings.Default.VoicePort)
                         {
                             // Grab port details
-                            System.Collections.ArrayList ar = Settings.Default.Ports;
+                            System.Collections.ArrayList ports = Settings.Default.Ports;
 
-                            if (ar != null)
+                            if (ports != null)
                             {
                                 if (loc != null)
                                 {
                                     // Each Ports entry must have the form "port:description". A
                                     // missing colon or a non-numeric port throws at the parse
                                     // below.
-                                    foreach (string wp in ar)
+                                    foreach (string wp in ports)
                                     {
                                         String[] split = wp.Split(':');
                                         int port = int.Parse(split[0].Trim());
@@ -135,14 +133,14 @@ namespace GallaLor2
 
                                         if (((tok.Local.Port == port) & (tok.State == "ESTAB")))
                                         {
-                                            // ftps holds remote addresses that have already been
-                                            // announced. An address is announced once while its
-                                            // connection stays ESTAB, however many watched ports
-                                            // or connections share it.
-                                            if (!ftps.Contains(tok.Remote.Address.ToString()))
+                                            // announcedAddresses holds the remote addresses that
+                                            // have been announced. An address is announced once
+                                            // while its connection stays ESTAB, however many
+                                            // watched ports or connections share it.
+                                            if (!announcedAddresses.Contains(tok.Remote.Address.ToString()))
                                             {
                                                 // Notify user
-                                                ftps.Add(tok.Remote.Address.ToString());
+                                                announcedAddresses.Add(tok.Remote.Address.ToString());
                                                 // Mono shows a balloon only from the UI thread, and
                                                 // this handler runs on the connection table's thread.
                                                 if (Settings.Default.WatchPorts)
@@ -171,11 +169,11 @@ namespace GallaLor2
                                             // Once a watched connection leaves ESTAB, its address
                                             // is forgotten, so a later connection from it is
                                             // announced again.
-                                            if (ftps.Contains(tok.Remote.Address.ToString()))
+                                            if (announcedAddresses.Contains(tok.Remote.Address.ToString()))
                                             {
                                                 try
                                                 {
-                                                    ftps.Remove(tok.Remote.Address.ToString());
+                                                    announcedAddresses.Remove(tok.Remote.Address.ToString());
                                                 }
                                                 catch { }
                                             }
@@ -385,14 +383,14 @@ namespace GallaLor2
 
         void tsi_Click(object sender, EventArgs e)
         {
-            // IsNIC stays true only when no interface was marked yet. That happens when no
+            // firstPick stays true only when no interface was marked yet. That happens when no
             // interface was saved at load and this is the first pick.
-            bool IsNIC = true;
+            bool firstPick = true;
             ToolStripItem tsi = (ToolStripItem)sender;
             foreach (ToolStripItem ts in tsNics.DropDownItems)
             {
                 if (ts.Image != null)
-                { IsNIC = false; }
+                { firstPick = false; }
                 ts.Image = null;
             }
 
@@ -403,9 +401,9 @@ namespace GallaLor2
             NicID = net.Id.Replace("{", "").Replace("}", "");
             // On a first pick, the graph moves to item 1 (Filled Graph) and the scale to item 0
             // (Interface Speed), as if both were clicked, so their markers move with them.
-            if (IsNIC)
+            if (firstPick)
             {
-                scatterGraphToolStripMenuItem_Click(tsGraphType.DropDownItems[1], e);
+                graphTypeItem_Click(tsGraphType.DropDownItems[1], e);
                 ChangeNetSpeed(tsMaxSpeed.DropDownItems[0]);
             }
 
@@ -430,7 +428,7 @@ namespace GallaLor2
         /// Every shared, help and online menu item routes here by its Text. Renaming an item
         /// silently disconnects it. The help entry deliberately does nothing.
         /// </summary>
-        private void tsDigg_Click(object sender, EventArgs e)
+        private void linkItem_Click(object sender, EventArgs e)
         {
             ToolStripItem tsi = (ToolStripItem)sender;
             switch (tsi.Text)
@@ -589,7 +587,7 @@ namespace GallaLor2
                 case ("24 Mbps"):
                     {
                         mapLocator1.ChangeMaxSpeed(24000000);
-                        break;;
+                        break;
                     }
                 case ("32 Mbps"):
                     {
@@ -600,7 +598,7 @@ namespace GallaLor2
             }
         }
 
-        private void scatterGraphToolStripMenuItem_Click(object sender, EventArgs e)
+        private void graphTypeItem_Click(object sender, EventArgs e)
         {
             foreach (ToolStripItem ts in tsGraphType.DropDownItems)
             {
@@ -684,9 +682,7 @@ namespace GallaLor2
             {
                 // The colour refresh runs on a separate thread from this menu, whereas
                 // tsSettings_Click runs it on the calling thread.
-                System.Threading.ThreadStart ts = new System.Threading.ThreadStart(mapLocator1.TCPColorChange);
-                System.Threading.Thread th = new System.Threading.Thread(ts);
-                th.Start();
+                new System.Threading.Thread(mapLocator1.TCPColorChange).Start();
             }
         }
 
@@ -726,7 +722,7 @@ namespace GallaLor2
         {
             ShowInTaskbar = true;
             // Restores the saved opacity because hiding the window set it to 0.
-            Opacity = ((double)(Settings.Default.OPACITY / 100));
+            Opacity = Settings.Default.OPACITY / 100;
             ShowInTaskbar = true;
             this.BringToFront();
         }
@@ -758,9 +754,9 @@ namespace GallaLor2
 
             // Pixels per percent: 32 / 100 = 0.32. At 50% a bar is 16 px tall and fills rows 16 to
             // 31. At 37.5% it is 12 px tall and fills rows 20 to 31.
-            float percentor = (float)height / 100;
-            float rxheight = percentor * r;
-            float txheight = percentor * t;
+            float pixelsPerPercent = (float)height / 100;
+            float rxheight = pixelsPerPercent * r;
+            float txheight = pixelsPerPercent * t;
 
             // A bar never drops below 1 px, so the icon keeps a visible baseline even at 0%.
             if (rxheight < 1f)
@@ -770,7 +766,7 @@ namespace GallaLor2
                 txheight = 1f;
 
             Bitmap bit = new Bitmap(length, height);
-            int half = (int)length / 2;
+            int half = length / 2;
 
             for (int column = 0; column < half; column++)
             {
@@ -781,11 +777,11 @@ namespace GallaLor2
                     // colour only shows once a bar passes 50%.
                     if (row < half)
                     {
-                        bit.SetPixel(column, (int)row, mapLocator1.ColorRX1);
+                        bit.SetPixel(column, row, mapLocator1.ColorRX1);
                     }
                     else
                     {
-                        bit.SetPixel(column, (int)row, mapLocator1.ColorRX2);
+                        bit.SetPixel(column, row, mapLocator1.ColorRX2);
                     }
                 }
             }
@@ -797,20 +793,18 @@ namespace GallaLor2
                 {
                     if (row < half)
                     {
-                        bit.SetPixel(column, (int)row, mapLocator1.ColorTX1);
+                        bit.SetPixel(column, row, mapLocator1.ColorTX1);
                     }
                     else
                     {
-                        bit.SetPixel(column, (int)row, mapLocator1.ColorTX2);
+                        bit.SetPixel(column, row, mapLocator1.ColorTX2);
                     }
                 }
             }
 
-            Icon icon = null;
             // GetHicon creates an unmanaged icon handle that the Bitmap does not own. Such handles
             // are released only through DestroyIcon.
-            IntPtr icWH = bit.GetHicon();
-            icon = Icon.FromHandle(icWH);
+            Icon icon = Icon.FromHandle(bit.GetHicon());
 
             if (icon != null)
             {
@@ -865,7 +859,7 @@ namespace GallaLor2
                 // TopMost is set first to raise the window above others, then dropped again unless
                 // the user chose always on top.
                 TopMost = true;
-                Opacity = ((double)(Settings.Default.OPACITY / 100));
+                Opacity = Settings.Default.OPACITY / 100;
                 ShowInTaskbar = true;
                 if (!Settings.Default.ONTOP)
                 {
@@ -894,7 +888,7 @@ namespace GallaLor2
             /// Handles all four opacity items. Tag holds the percentage as text: "60" gives Opacity
             /// 0.6 and stores 60.
             /// </summary>
-            private void toolStripMenuItem5_Click(object sender, EventArgs e)
+            private void opacityItem_Click(object sender, EventArgs e)
             {
                 foreach (ToolStripItem ts in tsbOpacity.DropDownItems)
                 {
@@ -903,8 +897,7 @@ namespace GallaLor2
                 ToolStripItem tsi = (ToolStripItem)sender;
                 tsi.Image = Resources.arrow;
                 double val = double.Parse(tsi.Tag.ToString());
-                double val2 = (val / 100);
-                Opacity = val2;
+                Opacity = val / 100;
                 Settings.Default.OPACITY = val;
                 Settings.Default.Save();
                 Settings.Default.Reload();
@@ -1266,7 +1259,7 @@ namespace GallaLor2
             this.scatterGraphToolStripMenuItem.Name = "scatterGraphToolStripMenuItem";
             this.scatterGraphToolStripMenuItem.Size = new Size(153, 22);
             this.scatterGraphToolStripMenuItem.Text = "Scatter Graph";
-            this.scatterGraphToolStripMenuItem.Click += new EventHandler(this.scatterGraphToolStripMenuItem_Click);
+            this.scatterGraphToolStripMenuItem.Click += new EventHandler(this.graphTypeItem_Click);
             // 
             // tsFilled
             // 
@@ -1276,7 +1269,7 @@ namespace GallaLor2
             this.tsFilled.Name = "tsFilled";
             this.tsFilled.Size = new Size(153, 22);
             this.tsFilled.Text = "Filled Graph";
-            this.tsFilled.Click += new EventHandler(this.scatterGraphToolStripMenuItem_Click);
+            this.tsFilled.Click += new EventHandler(this.graphTypeItem_Click);
             // 
             // lineGraphToolStripMenuItem
             // 
@@ -1286,7 +1279,7 @@ namespace GallaLor2
             this.lineGraphToolStripMenuItem.Name = "lineGraphToolStripMenuItem";
             this.lineGraphToolStripMenuItem.Size = new Size(153, 22);
             this.lineGraphToolStripMenuItem.Text = "Line Graph";
-            this.lineGraphToolStripMenuItem.Click += new EventHandler(this.scatterGraphToolStripMenuItem_Click);
+            this.lineGraphToolStripMenuItem.Click += new EventHandler(this.graphTypeItem_Click);
             // 
             // tsbHistory
             // 
@@ -1372,7 +1365,7 @@ namespace GallaLor2
             this.ts40per.Size = new Size(112, 22);
             this.ts40per.Tag = "40";
             this.ts40per.Text = "40%";
-            this.ts40per.Click += new EventHandler(this.toolStripMenuItem5_Click);
+            this.ts40per.Click += new EventHandler(this.opacityItem_Click);
             // 
             // ts60per
             // 
@@ -1382,7 +1375,7 @@ namespace GallaLor2
             this.ts60per.Size = new Size(112, 22);
             this.ts60per.Tag = "60";
             this.ts60per.Text = "60%";
-            this.ts60per.Click += new EventHandler(this.toolStripMenuItem5_Click);
+            this.ts60per.Click += new EventHandler(this.opacityItem_Click);
             // 
             // ts80per
             // 
@@ -1392,7 +1385,7 @@ namespace GallaLor2
             this.ts80per.Size = new Size(112, 22);
             this.ts80per.Tag = "80";
             this.ts80per.Text = "80%";
-            this.ts80per.Click += new EventHandler(this.toolStripMenuItem5_Click);
+            this.ts80per.Click += new EventHandler(this.opacityItem_Click);
             // 
             // ts100per
             // 
@@ -1402,7 +1395,7 @@ namespace GallaLor2
             this.ts100per.Size = new Size(112, 22);
             this.ts100per.Tag = "100";
             this.ts100per.Text = "100%";
-            this.ts100per.Click += new EventHandler(this.toolStripMenuItem5_Click);
+            this.ts100per.Click += new EventHandler(this.opacityItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -1435,7 +1428,7 @@ namespace GallaLor2
             this.diggGallaLorToolStripMenuItem.Name = "diggGallaLorToolStripMenuItem";
             this.diggGallaLorToolStripMenuItem.Size = new Size(243, 22);
             this.diggGallaLorToolStripMenuItem.Text = "Digg GallaLor";
-            this.diggGallaLorToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.diggGallaLorToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // bookmarkAtDeliciousToolStripMenuItem
             // 
@@ -1445,7 +1438,7 @@ namespace GallaLor2
             this.bookmarkAtDeliciousToolStripMenuItem.Name = "bookmarkAtDeliciousToolStripMenuItem";
             this.bookmarkAtDeliciousToolStripMenuItem.Size = new Size(243, 22);
             this.bookmarkAtDeliciousToolStripMenuItem.Text = "Bookmark at del.icio.us";
-            this.bookmarkAtDeliciousToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.bookmarkAtDeliciousToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // bookmarkAtGoogleToolStripMenuItem
             // 
@@ -1455,7 +1448,7 @@ namespace GallaLor2
             this.bookmarkAtGoogleToolStripMenuItem.Name = "bookmarkAtGoogleToolStripMenuItem";
             this.bookmarkAtGoogleToolStripMenuItem.Size = new Size(243, 22);
             this.bookmarkAtGoogleToolStripMenuItem.Text = "Bookmark at Google";
-            this.bookmarkAtGoogleToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.bookmarkAtGoogleToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // toolStripMenuItem5
             // 
@@ -1465,7 +1458,7 @@ namespace GallaLor2
             this.toolStripMenuItem5.Name = "toolStripMenuItem5";
             this.toolStripMenuItem5.Size = new Size(243, 22);
             this.toolStripMenuItem5.Text = "StumbleUpon GallaLor";
-            this.toolStripMenuItem5.Click += new EventHandler(this.tsDigg_Click);
+            this.toolStripMenuItem5.Click += new EventHandler(this.linkItem_Click);
             // 
             // likeFacebookToolStripMenuItem
             // 
@@ -1475,7 +1468,7 @@ namespace GallaLor2
             this.likeFacebookToolStripMenuItem.Name = "likeFacebookToolStripMenuItem";
             this.likeFacebookToolStripMenuItem.Size = new Size(243, 22);
             this.likeFacebookToolStripMenuItem.Text = "Like @ Facebook";
-            this.likeFacebookToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.likeFacebookToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // tweetOnTwitterToolStripMenuItem
             // 
@@ -1484,7 +1477,7 @@ namespace GallaLor2
             this.tweetOnTwitterToolStripMenuItem.Name = "tweetOnTwitterToolStripMenuItem";
             this.tweetOnTwitterToolStripMenuItem.Size = new Size(243, 22);
             this.tweetOnTwitterToolStripMenuItem.Text = "Tweet on Twitter";
-            this.tweetOnTwitterToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.tweetOnTwitterToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // tsOnline
             // 
@@ -1511,7 +1504,7 @@ namespace GallaLor2
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new Size(200, 22);
             this.toolStripMenuItem1.Text = "GallaLor Home";
-            this.toolStripMenuItem1.Click += new EventHandler(this.tsDigg_Click);
+            this.toolStripMenuItem1.Click += new EventHandler(this.linkItem_Click);
             // 
             // domainSearchToolStripMenuItem
             // 
@@ -1521,14 +1514,14 @@ namespace GallaLor2
             this.domainSearchToolStripMenuItem.Size = new Size(200, 22);
             this.domainSearchToolStripMenuItem.Text = "Domain Search";
             this.domainSearchToolStripMenuItem.Visible = false;
-            this.domainSearchToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.domainSearchToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.ForeColor = Color.MidnightBlue;
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new Size(197, 6);
-            this.toolStripSeparator2.Click += new EventHandler(this.tsDigg_Click);
+            this.toolStripSeparator2.Click += new EventHandler(this.linkItem_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -1537,7 +1530,7 @@ namespace GallaLor2
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new Size(200, 22);
             this.toolStripMenuItem2.Text = "Brightfield Labs";
-            this.toolStripMenuItem2.Click += new EventHandler(this.tsDigg_Click);
+            this.toolStripMenuItem2.Click += new EventHandler(this.linkItem_Click);
             // 
             // toolStripMenuItem3
             // 
@@ -1546,7 +1539,7 @@ namespace GallaLor2
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.toolStripMenuItem3.Size = new Size(200, 22);
             this.toolStripMenuItem3.Text = "Kestrel Studio";
-            this.toolStripMenuItem3.Click += new EventHandler(this.tsDigg_Click);
+            this.toolStripMenuItem3.Click += new EventHandler(this.linkItem_Click);
             // 
             // maxmindToolStripMenuItem
             // 
@@ -1555,7 +1548,7 @@ namespace GallaLor2
             this.maxmindToolStripMenuItem.Name = "maxmindToolStripMenuItem";
             this.maxmindToolStripMenuItem.Size = new Size(200, 22);
             this.maxmindToolStripMenuItem.Text = "Maxmind";
-            this.maxmindToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.maxmindToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // toolStripSeparator4
             // 
@@ -1594,7 +1587,7 @@ namespace GallaLor2
             this.gallaLorHelpToolStripMenuItem.Size = new Size(192, 22);
             this.gallaLorHelpToolStripMenuItem.Text = "GallaLor Help";
             this.gallaLorHelpToolStripMenuItem.Visible = false;
-            this.gallaLorHelpToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.gallaLorHelpToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // contactTheAuthorToolStripMenuItem
             // 
@@ -1604,7 +1597,7 @@ namespace GallaLor2
             this.contactTheAuthorToolStripMenuItem.Name = "contactTheAuthorToolStripMenuItem";
             this.contactTheAuthorToolStripMenuItem.Size = new Size(192, 22);
             this.contactTheAuthorToolStripMenuItem.Text = "Contact Author";
-            this.contactTheAuthorToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.contactTheAuthorToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // aboutToolStripMenuItem
             // 
@@ -1613,7 +1606,7 @@ namespace GallaLor2
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
             this.aboutToolStripMenuItem.Size = new Size(192, 22);
             this.aboutToolStripMenuItem.Text = "About";
-            this.aboutToolStripMenuItem.Click += new EventHandler(this.tsDigg_Click);
+            this.aboutToolStripMenuItem.Click += new EventHandler(this.linkItem_Click);
             // 
             // donateToolStripMenuItem
             // 

@@ -209,7 +209,7 @@ namespace GallaLor2.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                List<string> announced = Support.Field<List<string>>(form, "ftps");
+                List<string> announced = Support.Field<List<string>>(form, "announcedAddresses");
                 TcpClient first = new TcpClient();
                 first.Connect(IPAddress.Loopback, port);
                 TcpClient firstServer = listener.AcceptTcpClient();
