@@ -44,7 +44,7 @@ namespace GallaLor2.Tests
                 {
                     client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
                     MapLocator.TokenObj dot = null;
-                    Assert.True(Support.Pump(() => (dot = Array.Find(Support.Field<MapLocator.TokenObj[]>(mapLocator, "lars") ?? new MapLocator.TokenObj[0], t => t.TcpT.State == "ESTAB" && t.Loco.city == "London" && !t.Rect.IsEmpty)) != null, 15000));
+                    Assert.True(Support.Pump(() => (dot = Array.Find(Support.Field<MapLocator.TokenObj[]>(mapLocator, "tokens") ?? new MapLocator.TokenObj[0], t => t.Connection.State == "ESTAB" && t.Location.city == "London" && !t.Rect.IsEmpty)) != null, 15000));
                     typeof(MapLocator).GetField("mousePoint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mapLocator, dot.Rect.Location);
                     click.Invoke(Support.Find<PictureBox>(mapLocator, "picMap"), new object[] { EventArgs.Empty });
                     CultureInfo culture = Thread.CurrentThread.CurrentCulture;

@@ -44,12 +44,12 @@ namespace BV_Map_Locator
                 get { return r; }
                 set { r = value; }
             }
-            public Location Loco
+            public Location Location
             {
                 get { return l; }
                 set { l = value; }
             }
-            public TCPUDPConnection TcpT
+            public TCPUDPConnection Connection
             {
                 get { return t; }
                 set { t = value; }
@@ -58,8 +58,7 @@ namespace BV_Map_Locator
         #region Private Delegates
         private delegate void d_IconCollected(Icon ico);
         private delegate void d_Refresh();
-        private delegate void d_SetDEtails();
-        private delegate void d_dem();
+        private delegate void d_SetFlag();
         private delegate void d_showRemote(string sip);
         #endregion Private Delegates
         public delegate void d_NewConnection(List<TCPUDPConnection> Tokens);
@@ -80,16 +79,16 @@ namespace BV_Map_Locator
         private Label lblMap = new Label();
         private TokenObj Showtoken;
         private Image flag;
-        private TcpUdpLinker tup;
+        private TcpUdpLinker linker;
         private string nicDescription = "";
         private IconCollector iconcollect = new IconCollector();
         private CityMapper cm = new CityMapper();
         private List<long> byteListRX = new List<long>();
         private List<long> byteListTX = new List<long>();
-        private List<TokenObj> loco = new List<TokenObj>();
+        private List<TokenObj> tokenList = new List<TokenObj>();
         private List<float> bytePercentagesRX = new List<float>();
         private List<float> bytePercentagesTX = new List<float>();
-        private TokenObj[] lars;
+        private TokenObj[] tokens;
         private long TotalbytesRec;
         private long TotalbytesSen;
         private long SessStartbytesRec;
@@ -105,7 +104,7 @@ namespace BV_Map_Locator
         private List<PointF> pntsTXCurves;
         private PointF[] pfRX;
         private PointF[] pfTX;
-        private string grphType = "Line Graph";
+        private string graphType = "Line Graph";
         private bool showBalloon = false;
         private long tickRX = 0;
         private long tickTX = 0;
@@ -113,7 +112,7 @@ namespace BV_Map_Locator
         private long lasttickTX = 0;
         private string ttiptext = "";
         private System.Net.NetworkInformation.IPv4InterfaceStatistics ipv4Stats;
-        private Icon dico = Properties.Resources.globe;
+        private Icon processIcon = Properties.Resources.globe;
         private NetworkInterface ThisNic;
         private LinearGradientBrush lgb;
         private float BytesPercent;
@@ -152,7 +151,7 @@ namespace BV_Map_Locator
 
             // The gradient is sized to the panel's client area at construction and reused on every
             // panel paint.
-            lgb = new LinearGradientBrush(pnlDetails.ClientRectangle, Color.Black, Color.DarkBlue, 170.0f); ;
+            lgb = new LinearGradientBrush(pnlDetails.ClientRectangle, Color.Black, Color.DarkBlue, 170.0f);
 
             // The graph geometry is taken from picMap's size at construction. Only graphX is
             // refreshed, in LoadPaintArgs.
@@ -163,8 +162,8 @@ namespace BV_Map_Locator
             maxspeed = Properties.Settings.Default.MAXSPEED;
 
             iconcollect.IconReady += new IconCollector.d_IconReady(iconcollect_IconReady);
-            tup = new TcpUdpLinker();
-            tup.ConnectionEvent += new TcpUdpLinker.d_ConnectionEvent(tup_ConnectionEvent);
+            linker = new TcpUdpLinker();
+            linker.ConnectionEvent += new TcpUdpLinker.d_ConnectionEvent(linker_ConnectionEvent);
             LoadCountryControls();
         }
 
@@ -174,14 +173,14 @@ namespace BV_Map_Locator
         }
 
         /// <summary>
-        /// A null icon keeps the current dico, which is the globe after ClearDetails. The callback
-        /// is marshalled to the UI thread before the tooltip is shown.
+        /// A null icon keeps the current processIcon, which is the globe after ClearDetails. The
+        /// callback is marshalled to the UI thread before the tooltip is shown.
         /// </summary>
         private void iconcollect_IconReady(Icon ico)
         {
             if (ico != null)
             {
-                dico = ico;
+                processIcon = ico;
             }
             this.Invoke(new d_Refresh(RefreshThis));
         }
@@ -233,8 +232,8 @@ namespace BV_Map_Locator
             string lon = "0";
             if (Showtoken != null)
             {
-                lat = Showtoken.Loco.latitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                lon = Showtoken.Loco.longitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                lat = Showtoken.Location.latitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                lon = Showtoken.Location.longitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             Browser.Open("http://www.map-viewer.example/online-map.php?lat="+lat+"&lng="+lon);
         }
@@ -252,7 +251,7 @@ namespace BV_Map_Locator
 
 
 
-        private void tup_ConnectionEvent(object o)
+        private void linker_ConnectionEvent(object o)
         {
            try
            {
@@ -263,7 +262,7 @@ namespace BV_Map_Locator
                }
                // The list is rebuilt from scratch on every event, so closed connections disappear
                // on the next update.
-               loco.Clear();
+               tokenList.Clear();
 
                foreach (var t in tcplist)
                {
@@ -272,10 +271,10 @@ namespace BV_Map_Locator
                        if (t.Remote.Address.ToString() == System.Net.IPAddress.Any.ToString())
                        {
                            TokenObj o1 = new TokenObj();
-                           o1.Loco = new Location();
-                           o1.TcpT = t;
+                           o1.Location = new Location();
+                           o1.Connection = t;
                            o1.RemoteIP = t.Remote.Address.ToString();
-                           loco.Add(o1);
+                           tokenList.Add(o1);
                            continue;
                        }
                        else
@@ -288,10 +287,10 @@ namespace BV_Map_Locator
                                if (loc != null)
                                {
                                    TokenObj o1 = new TokenObj();
-                                   o1.Loco = loc;
-                                   o1.TcpT = t;
+                                   o1.Location = loc;
+                                   o1.Connection = t;
                                    o1.RemoteIP = t.Remote.Address.ToString();
-                                   loco.Add(o1);
+                                   tokenList.Add(o1);
                                }
                            }
                            catch (Exception)
@@ -304,27 +303,27 @@ namespace BV_Map_Locator
                        // A connection with no Remote endpoint keeps a null RemoteIP and is never
                        // drawn, but it still gets a hit rectangle in paint.
                        TokenObj o1 = new TokenObj();
-                       o1.Loco = new Location();
-                       o1.TcpT = t;
-                       loco.Add(o1);
+                       o1.Location = new Location();
+                       o1.Connection = t;
+                       tokenList.Add(o1);
                    }
                }
-               // Paint and click handlers walk lars, never loco. loco is cleared and refilled here
-               // on each connection event, and the array copy gives them a snapshot that is
-               // replaced, not changed in place.
-               lars = new TokenObj[loco.Count];
-               loco.CopyTo(lars);
+               // Paint and click handlers walk tokens, never tokenList. tokenList is cleared and
+               // refilled here on each connection event, and the array copy gives them a snapshot
+               // that is replaced, not changed in place.
+               tokens = new TokenObj[tokenList.Count];
+               tokenList.CopyTo(tokens);
                
                // The connection event is handled off the UI thread, so repainting is marshalled
                // through Invoke.
-               this.Invoke(new d_dem(Refreshs));
+               this.Invoke(new d_Refresh(RefreshMap));
            }
            catch (Exception)
            {
            }
         }
 
-        private void Refreshs()
+        private void RefreshMap()
         {
             // A refresh queued through Invoke may arrive while the control is being disposed.
             if (this.Disposing)
@@ -365,7 +364,7 @@ namespace BV_Map_Locator
             // DrawLines needs at least two points, so the graph waits for a second sample.
             if (pfRX.Length > 1)
             {
-                switch (grphType)
+                switch (graphType)
                 {
                     case "Line Graph":
                         using (Pen rx = new Pen(Properties.Settings.Default.RX1), tx = new Pen(Properties.Settings.Default.TX1))
@@ -406,9 +405,7 @@ namespace BV_Map_Locator
                 }
 
             }
-            PointF p1 = new PointF( this.Width - 25, fTopGraph - 8);
-            
-            e.Graphics.DrawString("0bps", fnt, sbwhite, p1);
+            e.Graphics.DrawString("0bps", fnt, sbwhite, new PointF( this.Width - 25, fTopGraph - 8));
 
             // maxspeed is in bits per second. Dividing by 1000 gives Kbps, and 1000 Kbps or more
             // is shown in Mbps. For example, 100,000,000 gives 100000 Kbps, shown as 100Mbps.
@@ -478,19 +475,18 @@ namespace BV_Map_Locator
             }
             
 
-            PointF p2 = new PointF(1, 1);
-            e.Graphics.DrawString(nicDescription, fnt8, sbwhite, p2);
+            e.Graphics.DrawString(nicDescription, fnt8, sbwhite, new PointF(1, 1));
 
             double pieX = 10d;
             // Wildcard-address connections line up above the details panel, starting at x = 10 and
             // stepping 30 px per dot.
-            double pieY = ((double)this.Height) - ((double)pnlDetails.Height) - 15d;
+            double pieY = this.Height - pnlDetails.Height - 15d;
 
-            if (lars == null)
+            if (tokens == null)
             {
                 return;
             }
-            foreach (TokenObj to in lars)
+            foreach (TokenObj to in tokens)
             {
                 // The map is treated as an equirectangular projection centred on longitude 0,
                 // latitude 0: X gets Width/360 pixels per degree and Y gets Height/175. With a 721
@@ -501,10 +497,10 @@ namespace BV_Map_Locator
 
                 // Width / 2 and Height / 2 are integer divisions, so an odd size drops the half
                 // pixel before the value becomes a double.
-                double startX = (double)(picMap.Width / 2);
-                double startY = (double)(picMap.Height / 2);
-                double x = to.Loco.longitude;
-                double y = to.Loco.latitude;
+                double startX = picMap.Width / 2;
+                double startY = picMap.Height / 2;
+                double x = to.Location.longitude;
+                double y = to.Location.latitude;
 
                 double pX = 0.0d;
                 double pY = 0.0d;
@@ -543,7 +539,7 @@ namespace BV_Map_Locator
                 to.Rect = new System.Drawing.Rectangle((int)pX, (int)pY, 10, 10);
                 Color tcpC = Properties.Settings.Default.TCP_DEFAULT;
                 // State strings not listed here keep the TCP_DEFAULT colour.
-                switch (to.TcpT.State)
+                switch (to.Connection.State)
                 {
                     case "ESTAB":
                         tcpC = Properties.Settings.Default.TCP_ESTAB;
@@ -583,13 +579,13 @@ namespace BV_Map_Locator
                 }
                 using (SolidBrush sb = new SolidBrush(tcpC))
                 {
-                    if (to.TcpT.Remote != null)
+                    if (to.Connection.Remote != null)
                     {
-                        if (to.TcpT.Remote.Address.ToString() == System.Net.IPAddress.Any.ToString())
+                        if (to.Connection.Remote.Address.ToString() == System.Net.IPAddress.Any.ToString())
                         {
                             // A wildcard entry with an empty state is neither drawn nor given a slot
                             // in the row. Its hit area is 20x20 around a 10x10 dot.
-                            if (to.TcpT.State != null && to.TcpT.State != "")
+                            if (to.Connection.State != null && to.Connection.State != "")
                             {
                                 to.Rect = new System.Drawing.Rectangle((int)pieX, (int)pieY, 20, 20);
                                 e.Graphics.FillPie(sb, (int)pieX, (int)pieY, 10, 10, 0, 360);
@@ -633,12 +629,11 @@ namespace BV_Map_Locator
             int fixX = mousePoint.X + 5;
             int fixY = mousePoint.Y;
             Rectangle rt = new Rectangle(fixX, fixY, 1, 1);
-            // The first matching rectangle in lars order wins. Overlapping dots therefore always
+            // The first matching rectangle in tokens order wins. Overlapping dots therefore always
             // select the earlier connection.
-            foreach (TokenObj to in lars)
+            foreach (TokenObj to in tokens)
             {
-                Rectangle hasRect = to.Rect;
-                if (hasRect.IntersectsWith(rt))
+                if (to.Rect.IntersectsWith(rt))
                 {
                     Showtoken = to;
                     setDetails();
@@ -656,51 +651,49 @@ namespace BV_Map_Locator
         {
             showBalloon = true;
 
-            string decodePid = Showtoken.TcpT.ProcessName;
+            string processName = Showtoken.Connection.ProcessName;
 
             // The two leading blank lines keep the text below the flag and the process icon drawn
             // at y = 5 in tCountryTip_Draw.
             ttiptext = "\r\n\r\n";
-            ttiptext += "Process: " + decodePid + " - PID: " + Showtoken.TcpT.PID.ToString() + "\r\n";
-            string cn = Showtoken.Loco.countryName;
-            if (cn != null)
+            ttiptext += "Process: " + processName + " - PID: " + Showtoken.Connection.PID.ToString() + "\r\n";
+            string country = Showtoken.Location.countryName;
+            if (country != null)
             {
-                ttiptext += "Country: " + cn + "\r\n";
+                ttiptext += "Country: " + country + "\r\n";
             }
-            string cit = "City: Not Found";
-            if (Showtoken.Loco.city != null)
+            string city = "City: Not Found";
+            if (Showtoken.Location.city != null)
             {
-                cit = "City: " + Showtoken.Loco.city;
+                city = "City: " + Showtoken.Location.city;
             }
-            if (cit != "" && cit != null)
+            if (city != "" && city != null)
             {
-                ttiptext += cit + "\r\n";
+                ttiptext += city + "\r\n";
             }
             else
             {
                 ttiptext += "City: Not Found\r\n";
             }
-            if (Showtoken.Loco.region != null)
+            if (Showtoken.Location.region != null)
             {
-                ttiptext += "Region: " + Showtoken.Loco.region + "\r\n";
+                ttiptext += "Region: " + Showtoken.Location.region + "\r\n";
             }
-            ttiptext += "Longtitude: " + Showtoken.Loco.longitude.ToString() + "\r\n";
-            ttiptext += "Latitude: " + Showtoken.Loco.latitude.ToString() + "\r\n";
-            if (Showtoken.Loco.area_code != 0)
+            ttiptext += "Longtitude: " + Showtoken.Location.longitude.ToString() + "\r\n";
+            ttiptext += "Latitude: " + Showtoken.Location.latitude.ToString() + "\r\n";
+            if (Showtoken.Location.area_code != 0)
             {
-                ttiptext += "Area Code: " + Showtoken.Loco.area_code.ToString() + "\r\n";
+                ttiptext += "Area Code: " + Showtoken.Location.area_code.ToString() + "\r\n";
             }
-            string proto = Showtoken.TcpT.Protocol.ToString();
-            ttiptext += "Protocol: " + proto + "\r\n";
+            ttiptext += "Protocol: " + Showtoken.Connection.Protocol + "\r\n";
 
-            string lip = Showtoken.TcpT.LocalAddress;
-            ttiptext += "Local: " + lip + "\r\n";
+            ttiptext += "Local: " + Showtoken.Connection.LocalAddress + "\r\n";
             lblWhois.Text = "Server Whois";
-            if(cn != null)
+            if(country != null)
             {
                 // setDetails runs on the UI thread from a click, so this Invoke runs setFlag
                 // immediately.
-                this.Invoke(new d_SetDEtails(setFlag));
+                this.Invoke(new d_SetFlag(setFlag));
             }
             if (Showtoken.RemoteIP != "")
             {
@@ -709,9 +702,7 @@ namespace BV_Map_Locator
 
             // The icon lookup is started last because its completion shows the tooltip using
             // ttiptext built above.
-            ThreadStart theprog = new ThreadStart(getAppIcon);
-            Thread getIconThread = new Thread(theprog);
-            getIconThread.Start();
+            new Thread(getAppIcon).Start();
 
         }
 
@@ -722,24 +713,24 @@ namespace BV_Map_Locator
         /// </summary>
         private void setFlag()
         {
-            string flag = Showtoken.Loco.countryCode.ToLower();
-            if (flag == "in")
+            string resourceName = Showtoken.Location.countryCode.ToLower();
+            if (resourceName == "in")
             {
-                flag = "_in";
+                resourceName = "_in";
             }
-            else if (flag == "as")
+            else if (resourceName == "as")
             {
-                flag = "_as";
+                resourceName = "_as";
             }
-            else if (flag == "do")
+            else if (resourceName == "do")
             {
-                flag = "_do";
+                resourceName = "_do";
             }
-            else if (flag == "is")
+            else if (resourceName == "is")
             {
-                flag = "_is";
+                resourceName = "_is";
             }
-            this.flag = (Image)Properties.Resources.ResourceManager.GetObject(flag);
+            flag = (Image)Properties.Resources.ResourceManager.GetObject(resourceName);
         }
 
         private void iconCollected(object o)
@@ -754,14 +745,13 @@ namespace BV_Map_Locator
         /// </summary>
         private void getAppIcon()
         {
-            ParameterizedThreadStart starticon = new ParameterizedThreadStart(iconCollected);
-            Thread grabicon = new Thread(starticon);
+            Thread grabicon = new Thread(iconCollected);
             string appname = "";
             Process pp = null;
             Process[] plist = Process.GetProcesses();
             for (int i = 0; i < plist.Length; i++)
             {
-                if (plist[i].Id == Showtoken.TcpT.PID)
+                if (plist[i].Id == Showtoken.Connection.PID)
                 {
                     pp = plist[i];
                 }
@@ -797,17 +787,17 @@ namespace BV_Map_Locator
         public void ClearDetails()
         {
             flag = null;
-            dico = Properties.Resources.globe;
+            processIcon = Properties.Resources.globe;
         }
 
         /// <summary>
         /// The previous flag and icon are cleared before the hit test, so a click on empty map
-        /// shows nothing stale. lars stays null until the first connection event.
+        /// shows nothing stale. tokens stays null until the first connection event.
         /// </summary>
         private void picMap_Click(object sender, EventArgs e)
         {
             tCountryTip.Hide(picMap);
-            if (lars == null)
+            if (tokens == null)
             {
                 return;
             }
@@ -826,7 +816,7 @@ namespace BV_Map_Locator
             // keep the saved MAXSPEED. Any other value is taken as bits per second, and the result
             // is saved.
             maxspeed = bps;
-            if (maxspeed == ((long)0))
+            if (maxspeed == 0)
             {
                 maxspeed = ThisNic.Speed;
 
@@ -837,7 +827,7 @@ namespace BV_Map_Locator
 
                 bps = maxspeed;
             }
-            else if (maxspeed == ((long)1))
+            else if (maxspeed == 1)
             {
                 bps = Properties.Settings.Default.MAXSPEED;
                 maxspeed = bps;
@@ -976,7 +966,7 @@ namespace BV_Map_Locator
                 pcntRXTot = 0;
             }
             lblRXPercent.Text = "RX " + pcntRXTot.ToString() + " % ";
-            pcntTXTot = Convert.ToSingle(BytesPercent) * Convert.ToSingle(tickTX);
+            pcntTXTot = BytesPercent * Convert.ToSingle(tickTX);
             lblTXPercent.Text = "TX " + pcntTXTot.ToString() + " % ";
 
             rxtxMeter1.Percent = pcntRXTot;
@@ -999,14 +989,13 @@ namespace BV_Map_Locator
             bytePercentagesRX.Clear();
             bytePercentagesTX.Clear();
 
-            float pcntBytes = BytesPercent;
             foreach (long l in byteListRX)
             {
-                bytePercentagesRX.Add(pcntBytes*Convert.ToSingle(l));
+                bytePercentagesRX.Add(BytesPercent*Convert.ToSingle(l));
             }
             foreach (long l in byteListTX)
             {
-                bytePercentagesTX.Add(pcntBytes * Convert.ToSingle(l));
+                bytePercentagesTX.Add(BytesPercent * Convert.ToSingle(l));
             }
 
             // Update the counters
@@ -1039,23 +1028,23 @@ namespace BV_Map_Locator
                     sTX += SessCurrentbytesSen.ToString() + " B";
                     break;
                 case "KB":
-                    calc = (float)TotalbytesRec  / 1024f;
+                    calc = TotalbytesRec  / 1024f;
                     totRX += calc.ToString() + " KB";
-                    calc = (float)TotalbytesSen /1024f;
+                    calc = TotalbytesSen /1024f;
                     totTX += calc.ToString() + " KB";
-                    calc = (float)SessCurrentbytesRec  / 1024f;
+                    calc = SessCurrentbytesRec  / 1024f;
                     sRX += calc.ToString() + " KB";
-                    calc = (float)SessCurrentbytesSen  / 1024f;
+                    calc = SessCurrentbytesSen  / 1024f;
                     sTX += calc.ToString() + " KB";
                     break;
                 case "MB":
-                    calc = ((float)TotalbytesRec) / 1024f / 1024f;
+                    calc = TotalbytesRec / 1024f / 1024f;
                     totRX += calc.ToString() + " MB";
-                    calc = ((float)TotalbytesSen) / 1024f / 1024f;
+                    calc = TotalbytesSen / 1024f / 1024f;
                     totTX += calc.ToString() + " MB";
-                    calc = ((float)SessCurrentbytesRec) / 1024f / 1024f;
+                    calc = SessCurrentbytesRec / 1024f / 1024f;
                     sRX += calc.ToString() + " MB";
-                    calc = ((float)SessCurrentbytesSen) / 1024f / 1024f;
+                    calc = SessCurrentbytesSen / 1024f / 1024f;
                     sTX += calc.ToString() + " MB";
                     break;
                 case "GB":
@@ -1111,7 +1100,7 @@ namespace BV_Map_Locator
                 // px above the map bottom) and 100% at y = 0, so with fTopGraph 290, 50% lands at
                 // y 145. Values over 100% go above the top edge.
                 PointF pr = new PointF(graphX, (fTopGraph - (fTopGraph / 100 * bytePercentagesRX[i - 1])));
-                switch (grphType)
+                switch (graphType)
                 {
                     case "Filled Graph":
                     case "Line Graph":
@@ -1171,7 +1160,7 @@ namespace BV_Map_Locator
         /// <param name="p">Filled Graph, Line Graph,Scatter Graph</param>
         public void SetGraphType(string p)
         {
-            grphType = p;
+            graphType = p;
         }
         
         /// <summary>
@@ -1189,11 +1178,11 @@ namespace BV_Map_Locator
             e.DrawBackground();
             e.DrawBorder();
             // An icon with zero width or height is not drawn.
-            if (dico != null)
+            if (processIcon != null)
             {
-                if (dico.Width != 0 && dico.Height != 0)
+                if (processIcon.Width != 0 && processIcon.Height != 0)
                 {
-                    e.Graphics.DrawIcon(dico, new Rectangle(25, 5, 16, 16));
+                    e.Graphics.DrawIcon(processIcon, new Rectangle(25, 5, 16, 16));
                 }
             }
             if (flag != null)
