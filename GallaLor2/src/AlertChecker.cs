@@ -125,15 +125,15 @@ namespace GallaLor2
         {
             // The leading two spaces separate the greeting from the message when both are spoken.
             string Msg = "  ";
-            string ttype = xdoc.DocumentElement.SelectSingleNode("BT").InnerText;
-            string rt = xdoc.DocumentElement.SelectSingleNode("RTX").InnerText;
-            string ATH = xdoc.DocumentElement.SelectSingleNode("AFT").InnerText;
-            string nic = xdoc.DocumentElement.SelectSingleNode("Conn").InnerText;
-            string tm = xdoc.DocumentElement.SelectSingleNode("TM").InnerText;
-            string tt = xdoc.DocumentElement.SelectSingleNode("TTY").InnerText;
+            string unit = xdoc.DocumentElement.SelectSingleNode("BT").InnerText;
+            string direction = xdoc.DocumentElement.SelectSingleNode("RTX").InnerText;
+            string amount = xdoc.DocumentElement.SelectSingleNode("AFT").InnerText;
+            string connection = xdoc.DocumentElement.SelectSingleNode("Conn").InnerText;
+            string time = xdoc.DocumentElement.SelectSingleNode("TM").InnerText;
+            string timeUnit = xdoc.DocumentElement.SelectSingleNode("TTY").InnerText;
             string hostname = Dns.GetHostName();
 
-            Msg = Msg + "You have " + rt + " more than " + ATH + " " + ttype + " on " + nic + " within the last " + tm + " " + tt +"";
+            Msg = Msg + "You have " + direction + " more than " + amount + " " + unit + " on " + connection + " within the last " + time + " " + timeUnit;
 
             XmlNode p = xdoc.DocumentElement.SelectSingleNode("Actions/Popup");
             if (p.InnerText == "1")
@@ -148,7 +148,7 @@ namespace GallaLor2
             {
                 string frommail = Properties.Settings.Default.Email;
                 string smtp = Properties.Settings.Default.SMTP;
-                string message = Msg + " on Computer " + hostname + " at " + DateTime.Now.ToString() + "";
+                string message = Msg + " on Computer " + hostname + " at " + DateTime.Now.ToString();
 
 
                 // The alert is sent from and to the same configured address.

@@ -54,12 +54,12 @@ namespace GallaLor2
             // Throws if the Alerts folder does not exist, and only the Logs folder is created
             // above.
             string[] AlertFiles = Directory.GetFiles(Application.StartupPath + "\\Alerts", "*.xml");
-            foreach (string File in AlertFiles)
+            foreach (string alertFile in AlertFiles)
             {
-                Doc.Load(File);
+                Doc.Load(alertFile);
                 Doc.DocumentElement.SelectSingleNode("RX").InnerText = "0";
                 Doc.DocumentElement.SelectSingleNode("TX").InnerText = "0";
-                Doc.Save(File);
+                Doc.Save(alertFile);
             }
         }
 
@@ -206,17 +206,15 @@ namespace GallaLor2
 
                     String LastTime = DateTime.Now.ToLongTimeString();
 
-                    HistoryTick ThisTick = new HistoryTick(CalcRx, CalcTx, LastTime);
-
                     // The raw counters, not the delta, are stored as the baseline for the next
                     // save. Storing the delta here would make the next subtraction come out wrong.
                     LastTick[Nics[i].Id] = new HistoryTick(Rx, Tx, LastTime);
 
                     XmlDocument AlertDoc = new XmlDocument();
                     string[] AlertFiles = Directory.GetFiles(Application.StartupPath + "\\Alerts", "*.xml");
-                    foreach (string File in AlertFiles)
+                    foreach (string alertFile in AlertFiles)
                     {
-                        AlertDoc.Load(File);
+                        AlertDoc.Load(alertFile);
                         XmlNode thisNode = AlertDoc.DocumentElement.SelectSingleNode("CID");
                         // Alert files are matched on the exact adapter Id, braces included, unlike
                         // the log file names, which drop them.
@@ -229,7 +227,7 @@ namespace GallaLor2
                             CurrentTx += CalcTx;
                             AlertDoc.DocumentElement.SelectSingleNode("RX").InnerText = CurrentRx.ToString();
                             AlertDoc.DocumentElement.SelectSingleNode("TX").InnerText = CurrentTx.ToString();
-                            AlertDoc.Save(File);
+                            AlertDoc.Save(alertFile);
                         }
                     }
 
