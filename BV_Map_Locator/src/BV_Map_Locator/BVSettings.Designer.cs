@@ -149,7 +149,7 @@ namespace BV_Map_Locator
 			this.pbSynRec.Size = new System.Drawing.Size(10, 10);
 			this.pbSynRec.TabIndex = 20;
 			this.pbSynRec.TabStop = false;
-			this.pbSynRec.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbSynRec.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbSynRec.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// label10
@@ -169,7 +169,7 @@ namespace BV_Map_Locator
 			this.pbClosing.Size = new System.Drawing.Size(10, 10);
 			this.pbClosing.TabIndex = 18;
 			this.pbClosing.TabStop = false;
-			this.pbClosing.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbClosing.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbClosing.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// label7
@@ -189,7 +189,7 @@ namespace BV_Map_Locator
 			this.pbAck.Size = new System.Drawing.Size(10, 10);
 			this.pbAck.TabIndex = 16;
 			this.pbAck.TabStop = false;
-			this.pbAck.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbAck.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbAck.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// label8
@@ -209,7 +209,7 @@ namespace BV_Map_Locator
 			this.pbFin2.Size = new System.Drawing.Size(10, 10);
 			this.pbFin2.TabIndex = 14;
 			this.pbFin2.TabStop = false;
-			this.pbFin2.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbFin2.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbFin2.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// label9
@@ -229,7 +229,7 @@ namespace BV_Map_Locator
 			this.pbFin1.Size = new System.Drawing.Size(10, 10);
 			this.pbFin1.TabIndex = 12;
 			this.pbFin1.TabStop = false;
-			this.pbFin1.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbFin1.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbFin1.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// lblLastAck
@@ -249,7 +249,7 @@ namespace BV_Map_Locator
 			this.pbLastAck.Size = new System.Drawing.Size(10, 10);
 			this.pbLastAck.TabIndex = 10;
 			this.pbLastAck.TabStop = false;
-			this.pbLastAck.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbLastAck.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbLastAck.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// label5
@@ -269,7 +269,7 @@ namespace BV_Map_Locator
 			this.pbListen.Size = new System.Drawing.Size(10, 10);
 			this.pbListen.TabIndex = 8;
 			this.pbListen.TabStop = false;
-			this.pbListen.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbListen.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbListen.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// label4
@@ -289,7 +289,7 @@ namespace BV_Map_Locator
 			this.pbTimeWait.Size = new System.Drawing.Size(10, 10);
 			this.pbTimeWait.TabIndex = 6;
 			this.pbTimeWait.TabStop = false;
-			this.pbTimeWait.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbTimeWait.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbTimeWait.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// label3
@@ -309,7 +309,7 @@ namespace BV_Map_Locator
 			this.pbSynSent.Size = new System.Drawing.Size(10, 10);
 			this.pbSynSent.TabIndex = 4;
 			this.pbSynSent.TabStop = false;
-			this.pbSynSent.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbSynSent.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbSynSent.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// label2
@@ -329,7 +329,7 @@ namespace BV_Map_Locator
 			this.pbCloseWait.Size = new System.Drawing.Size(10, 10);
 			this.pbCloseWait.TabIndex = 2;
 			this.pbCloseWait.TabStop = false;
-			this.pbCloseWait.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbCloseWait.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbCloseWait.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// label1
@@ -349,7 +349,7 @@ namespace BV_Map_Locator
 			this.pbEstab.Size = new System.Drawing.Size(10, 10);
 			this.pbEstab.TabIndex = 0;
 			this.pbEstab.TabStop = false;
-			this.pbEstab.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbEstab.Click += new System.EventHandler(this.colorSwatch_Click);
 			this.pbEstab.Paint += new System.Windows.Forms.PaintEventHandler(this.pbEstab_Paint);
 			// 
 			// btnOK
@@ -400,7 +400,7 @@ namespace BV_Map_Locator
 			this.pbTX2.Size = new System.Drawing.Size(10, 10);
 			this.pbTX2.TabIndex = 29;
 			this.pbTX2.TabStop = false;
-			this.pbTX2.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbTX2.Click += new System.EventHandler(this.colorSwatch_Click);
 			// 
 			// label14
 			// 
@@ -419,7 +419,7 @@ namespace BV_Map_Locator
 			this.pbTX1.Size = new System.Drawing.Size(10, 10);
 			this.pbTX1.TabIndex = 27;
 			this.pbTX1.TabStop = false;
-			this.pbTX1.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbTX1.Click += new System.EventHandler(this.colorSwatch_Click);
 			// 
 			// label15
 			// 
@@ -438,7 +438,7 @@ namespace BV_Map_Locator
 			this.pbRX2.Size = new System.Drawing.Size(10, 10);
 			this.pbRX2.TabIndex = 25;
 			this.pbRX2.TabStop = false;
-			this.pbRX2.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbRX2.Click += new System.EventHandler(this.colorSwatch_Click);
 			// 
 			// label16
 			// 
@@ -457,7 +457,7 @@ namespace BV_Map_Locator
 			this.pbRX1.Size = new System.Drawing.Size(10, 10);
 			this.pbRX1.TabIndex = 23;
 			this.pbRX1.TabStop = false;
-			this.pbRX1.Click += new System.EventHandler(this.pbEstab_Click);
+			this.pbRX1.Click += new System.EventHandler(this.colorSwatch_Click);
 			// 
 			// label12
 			// 

@@ -41,7 +41,7 @@ namespace BV_Map_Locator
                 if (c.GetType() == typeof(PictureBox))
                 {
                     PictureBox pb = (PictureBox)c;
-                    // The names must stay in step with the cases in pbEstab_Click and with the
+                    // The names must stay in step with the cases in colorSwatch_Click and with the
                     // designer names. An unmatched box keeps its designer BackColor.
                     switch (pb.Name)
                     {
@@ -118,7 +118,7 @@ namespace BV_Map_Locator
         /// dispatches on the control Name, so renaming a PictureBox in the designer drops it from
         /// both switches without any error.
         /// </summary>
-        private void pbEstab_Click(object sender, EventArgs e)
+        private void colorSwatch_Click(object sender, EventArgs e)
         {
             PictureBox pb = (PictureBox)sender;
 
@@ -280,19 +280,7 @@ namespace BV_Map_Locator
 
         private void cbStartMin_CheckedChanged(object sender, EventArgs e)
         {
-
-            // Both branches amount to storing cbStartMin.Checked in VISSTART.
-            bool bit = true;
-            bool val = cbStartMin.Checked;
-
-            if (val == false)
-            {
-                BV_Map_Locator.Properties.Settings.Default.VISSTART = false;
-            }
-            else if (val == bit)
-            {
-                BV_Map_Locator.Properties.Settings.Default.VISSTART = true;
-            }
+            BV_Map_Locator.Properties.Settings.Default.VISSTART = cbStartMin.Checked;
             Properties.Settings.Default.Save();
             Properties.Settings.Default.Reload();
         }
