@@ -45,23 +45,23 @@ namespace GallaLor2
                     if (nic.Id != this.nic.Id)
                         continue;
                     byte[] bytes = nic.GetPhysicalAddress().GetAddressBytes();
-                    string arpstat = "";
+                    string mac = "";
                     // Display the physical address in hexadecimal.
                     for (int i = 0; i < bytes.Length; i++)
                     {
                         // Display the physical address in hexadecimal.
-                        arpstat = arpstat + bytes[i].ToString("X2");
+                        mac = mac + bytes[i].ToString("X2");
                         // Insert a hyphen after each byte, unless we are at the end of the address.
                         if (i != bytes.Length - 1)
                         {
-                            arpstat = arpstat + "-";
+                            mac = mac + "-";
                         }
                     }
                     // Interfaces without a physical address, such as loopback, give no bytes and
                     // are left out. Six bytes give a form like "00-1A-2B-3C-4D-5E".
-                    if (arpstat != "")
+                    if (mac != "")
                     {
-                        addr.Add(arpstat);
+                        addr.Add(mac);
                     }
                 }
                 

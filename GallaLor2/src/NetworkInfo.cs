@@ -11,7 +11,7 @@ namespace GallaLor2
 {
 	public class NetworkInfo : Form
 	{
-		private NetworkInterface NnIC;
+		private NetworkInterface selectedNic;
 		private System.Windows.Forms.ListView lvNets;
 		private System.Windows.Forms.ColumnHeader chProp;
 		private System.Windows.Forms.ColumnHeader chVal;
@@ -31,10 +31,10 @@ namespace GallaLor2
 			{
 				if (nic.Id.Trim('{', '}') == NicID)
 				{
-					NnIC = nic;
+					selectedNic = nic;
 				}
 			}
-			net.NIC = NnIC;
+			net.NIC = selectedNic;
 			// Rows appear in the order they are added here.
 			ListViewItem li;
 			li = lvNets.Items.Add("Host Name");

@@ -19,15 +19,15 @@ namespace BV_Map_Locator
         }
         #endregion
 
-        Dictionary<String, Icon> dicons = new Dictionary<string, Icon>();
+        Dictionary<String, Icon> icons = new Dictionary<string, Icon>();
 
-        String eXFile = "";
+        String exeFile = "";
 
-        public void GetIcon(String eXeFile)
+        public void GetIcon(String path)
         {
             // The path is held in a field, and the icon is raised synchronously before GetIcon
             // returns.
-            eXFile = eXeFile;
+            exeFile = path;
             StartIconGet();
         }
 
@@ -36,19 +36,19 @@ namespace BV_Map_Locator
 
             Icon ico = null;
             // An empty path skips lookup, so IconReady still fires, with null.
-            if (eXFile != "")
+            if (exeFile != "")
             {
-                if (!dicons.ContainsKey(eXFile))
+                if (!icons.ContainsKey(exeFile))
                 {
-                    ico = System.Drawing.Icon.ExtractAssociatedIcon(eXFile);
+                    ico = System.Drawing.Icon.ExtractAssociatedIcon(exeFile);
                     // Only the 16x16 copy is cached, and every request for a path raises it.
                     Icon newicon = new Icon(ico, new Size(16, 16));
-                    dicons.Add(eXFile, newicon);
+                    icons.Add(exeFile, newicon);
                     ico = newicon;
                 }
                 else
                 {
-                    ico = dicons[eXFile];
+                    ico = icons[exeFile];
                 }
             }
                     onIconReady(ico);
